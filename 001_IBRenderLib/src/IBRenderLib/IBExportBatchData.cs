@@ -1,0 +1,125 @@
+using System.Runtime.ExceptionServices;
+using System;
+using System.Security;
+
+namespace IBRenderLib
+{
+    /// <summary>
+    /// Owns a native ExportBatchData block of 248 bytes plus a managed IBIVec2 for the forced
+    /// fish-eye resolution. Both are released by Dispose(true).
+    /// </summary>
+    public unsafe class IBExportBatchData : IDisposable
+    {
+
+        public IBExportBatchData()
+        {
+            ExportBatchData* memory = (ExportBatchData*)Module1.AllocateRaw(248ul);
+            bool constructed = false;
+            ExportBatchData* native = null;
+            try
+            {
+                if (memory != null)
+                    native = Module1.ExportBatchData_Construct(memory);
+                constructed = true;
+            }
+            finally
+            {
+                // Frees the block only if the native constructor threw. After success, ownership
+                // moves to _nativeData.
+                if (!constructed)
+                    Module1.delete((void*)memory, 248ul);
+            }
+            _nativeData = native;
+            _fisheyeCamResolution = new IBIVec2();
+            GC.KeepAlive(this);
+        }
+        private unsafe ExportBatchData* _nativeData;
+
+        private readonly IBIVec2 _fisheyeCamResolution;
+
+        private void EBD_ReleaseAllocatedMemory()
+        {
+
+            // Destructs, then frees with the same 248-byte size used for allocation. The pointer
+            // is left as is, so this must run only once.
+            ExportBatchData* native = _nativeData;
+            if (native != null)
+            {
+                Module1.ExportBatchData_Destruct(native);
+                Module1.delete((void*)native, 248ul);
+
+            }
+
+            GC.KeepAlive(this);
+        }
+
+        public ExportBatchData* GetNativeData()
+        {
+            return _nativeData;
+        }
+
+        /// <summary>
+        /// Hands the caller a new IBIVec2 copied from the stored value. Later changes to the result
+        /// do not touch this object.
+        /// </summary>
+        public void GetForcedFishEyeCameraResolution(ref IBIVec2 temporary)
+        {
+            var copy = new IBIVec2(_fisheyeCamResolution);
+            temporary = copy;
+        }
+
+        /// <summary>
+        /// Changes only the managed IBIVec2 field. Nothing here writes the values into the native
+        /// ExportBatchData.
+        /// </summary>
+        public void SetForcedFishEyeCameraResolution(int x, int y)
+        {
+            _fisheyeCamResolution.x = x;
+            _fisheyeCamResolution.y = y;
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Each read constructs a new native-backed object. The caller owns it and must dispose it;
+        /// repeated reads allocate again.
+        /// </summary>
+        public IBBatchProbeComputeGroupDAO BatchProbeGroup
+        {
+            get
+            {
+                return new IBBatchProbeComputeGroupDAO();
+            }
+        }
+
+        /// <summary>
+        /// Lets corrupted-state exceptions from native teardown reach this method. The finally
+        /// still disposes the vector if native release throws.
+        /// </summary>
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    EBD_ReleaseAllocatedMemory();
+                }
+                finally
+                {
+                    _fisheyeCamResolution.Dispose();
+                }
+            }
+
+        }
+
+        /*
+		   This code added to correctly implement the disposable pattern.
+		*/
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+            GC.KeepAlive(this);
+        }
+    }
+}

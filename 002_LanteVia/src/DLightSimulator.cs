@@ -202,7 +202,7 @@ namespace LanteVia
 			this.Name = "LanteVia";
 			this.Text = "LanteVia";
 			this.FormClosed += new FormClosedEventHandler(this.ApplicationTerminate);
-			this.ResumeLayout(perform: false);
+			this.ResumeLayout(false);
 			this.PerformLayout();
 		}
 

@@ -35,6 +35,8 @@ namespace LanteVia
     public enum MODE
     {
         MODE_GUI = 0,
+        GUI = MODE_GUI,
+        MODE_NONCONSOLE = MODE_GUI,
         /// <summary>
         /// The explicit 1 matches the implicit value, so MODE_MULTIPROJECTCONSOLE is 2.
         /// </summary>
@@ -47,6 +49,7 @@ namespace LanteVia
     {
         EXPOSITION_TRACKBAR_MANIP_NONE,
         EXPOSITION_TRACKBAR_MANIP_DRAG,
+        EXPOSITION_TRACKBAR_MANIP_DOWN = EXPOSITION_TRACKBAR_MANIP_DRAG,
         EXPOSITION_TRACKBAR_MANIP_DROP,
         EXPOSITION_TRACKBAR_MANIP_TOTAL
     }

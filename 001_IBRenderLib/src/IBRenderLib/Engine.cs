@@ -119,6 +119,39 @@ namespace IBRenderLib
         }
 
 
+        //Loads the prepared project in the engine; false if it could not be loaded
+        public static bool LOAD_ENGINE_DATA()
+        {
+            return Module1.IBNATIVE_THREAD_IBEngine_LoadEngineData(_ibEngine);
+        }
+
+        public static bool INITIALISE_ENGINE_DATA()
+        {
+            return Module1.IBNATIVE_THREAD_IBEngine_InitialiseEngineData(_ibEngine);
+        }
+
+        //One engine loop; RUNNING while it goes on
+        public static M_IBENGINE_STATUS LOOP_ONCE()
+        {
+            IBENGINE_STATUS result = Module1.IBNATIVE_THREAD_IBEngine_LoopOnce(_ibEngine);
+            return (M_IBENGINE_STATUS)result;
+        }
+
+        public static void UNLOAD_ENGINE_DATA()
+        {
+            Module1.IBNATIVE_THREAD_IBEngine_UnloadEngineData(_ibEngine);
+        }
+
+        public static void RESET_ENGINE_STATE()
+        {
+            Module1.IBNATIVE_THREAD_IBEngine_ResetEngineState(_ibEngine);
+        }
+
+        public static void SET_WINDOW_MODE(M_WINDOW_MODE mode)
+        {
+            Module1.IBNATIVE_THREAD_IBEngine_SetWindowMode(_ibEngine, (int)mode);
+        }
+
         public static M_IBENGINE_STATUS GET_ENGINE_STATE()
         {
             IBENGINE_STATUS result = Module1.IBNENATIVE_THREAD_Getstate(_ibEngine);

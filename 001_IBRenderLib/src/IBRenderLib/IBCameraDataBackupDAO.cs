@@ -26,6 +26,16 @@ namespace IBRenderLib
 
         private unsafe CameraDataBackupDAO* _nativeClass;
 
+        public M_CAMERA_TYPE CameraType
+        {
+            get
+            {
+                M_CAMERA_TYPE type = (M_CAMERA_TYPE)Module1.CameraDataBackupDAO_GetCameraType(_nativeClass);
+                GC.KeepAlive(this);
+                return type;
+            }
+        }
+
         protected virtual void Dispose(bool disposing)
         {
         }

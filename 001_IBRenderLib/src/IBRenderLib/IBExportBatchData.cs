@@ -1,5 +1,6 @@
 using System.Runtime.ExceptionServices;
 using System;
+using System.Collections.Generic;
 using System.Security;
 
 namespace IBRenderLib
@@ -78,6 +79,31 @@ namespace IBRenderLib
             _fisheyeCamResolution.y = y;
             GC.KeepAlive(this);
         }
+
+        // The values below are kept by the engine with the native data.
+        private ExportBatchDataState State => Module1.ExportBatchData_Data(_nativeData);
+
+        public string Path { get => State.Path; set => State.Path = value; }
+        public int MinimumSamplePerPixel { get => State.MinimumSamplePerPixel; set => State.MinimumSamplePerPixel = value; }
+        public float MinimumStabilityPerPixel { get => State.MinimumStabilityPerPixel; set => State.MinimumStabilityPerPixel = value; }
+        public M_INDICATOR_TYPE ComputedIndicatorStabilityOf { get => (M_INDICATOR_TYPE)State.ComputedIndicatorStabilityOf; set => State.ComputedIndicatorStabilityOf = (int)value; }
+        public float ComputedIndicatorMinimumStability { get => State.ComputedIndicatorMinimumStability; set => State.ComputedIndicatorMinimumStability = value; }
+        public bool ForceFishEye { get => State.ForceFishEye; set => State.ForceFishEye = value; }
+        public bool SimplifiedDGP { get => State.SimplifiedDGP; set => State.SimplifiedDGP = value; }
+        public string PaletteFilePath { get => State.PaletteFilePath; set => State.PaletteFilePath = value; }
+        public M_PERIOD_TYPE PeriodType { get => (M_PERIOD_TYPE)State.PeriodType; set => State.PeriodType = (int)value; }
+        public string MeteoFileName { get => State.MeteoFileName; set => State.MeteoFileName = value; }
+        public int PeriodStartMonth { get => State.PeriodStartMonth; set => State.PeriodStartMonth = value; }
+        public int PeriodStartDay { get => State.PeriodStartDay; set => State.PeriodStartDay = value; }
+        public int PeriodStartHour { get => State.PeriodStartHour; set => State.PeriodStartHour = value; }
+        public int PeriodStartMinute { get => State.PeriodStartMinute; set => State.PeriodStartMinute = value; }
+        public int PeriodEndMonth { get => State.PeriodEndMonth; set => State.PeriodEndMonth = value; }
+        public int PeriodEndDay { get => State.PeriodEndDay; set => State.PeriodEndDay = value; }
+        public int PeriodEndHour { get => State.PeriodEndHour; set => State.PeriodEndHour = value; }
+        public int PeriodEndMinute { get => State.PeriodEndMinute; set => State.PeriodEndMinute = value; }
+        public List<string> SkyLighVector { get => State.SkyLighVector; set => State.SkyLighVector = value; }
+        public List<Tuple<string, List<int>>> ViewAndRenderingGoalMap { get => State.ViewAndRenderingGoalMap; set => State.ViewAndRenderingGoalMap = value; }
+        public M_BATCHCOMPUTEPALETTE PaletteUsed { get => (M_BATCHCOMPUTEPALETTE)State.PaletteUsed; set => State.PaletteUsed = (int)value; }
 
         /// <summary>
         /// Each read constructs a new native-backed object. The caller owns it and must dispose it;

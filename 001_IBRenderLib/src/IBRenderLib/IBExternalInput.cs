@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Security;
 
 namespace IBRenderLib
@@ -41,6 +42,13 @@ namespace IBRenderLib
             _instance = instance;
 
             return _instance;
+        }
+
+        private IBExternalInput()
+        {
+            _externalInput = Module1.ExternalInputInstance;
+            _reloadParameter = new IBExternalInputReloadData();
+            _exportBatchData = new IBExportBatchData();
         }
 
         // Copy constructor
@@ -357,6 +365,70 @@ namespace IBRenderLib
         public void PushLockCamera(bool value)
         {
             Module1.IBNATIVE_THREAD_ExternalInput_BG_PushLockCamera(_externalInput, value);
+            GC.KeepAlive(this);
+        }
+
+        public void PushSaveAs(string filePath)
+        {
+            Module1.IBNATIVE_THREAD_ExternalInput_BG_PushSaveAs(_externalInput, filePath);
+            GC.KeepAlive(this);
+        }
+
+        // Probes are named by their index in the probe list
+        public void PushDeleteProbes(List<int> probeIndexList)
+        {
+            Module1.IBNATIVE_THREAD_ExternalInput_BG_PushDeleteProbes(_externalInput, probeIndexList);
+            GC.KeepAlive(this);
+        }
+
+        public void PushProbeListBlink(List<int> probeIndexList, bool blink)
+        {
+            Module1.IBNATIVE_THREAD_ExternalInput_BG_PushProbeListBlink(_externalInput, probeIndexList, blink);
+            GC.KeepAlive(this);
+        }
+
+        public void PushProbeListVisibility(List<int> probeIndexList, bool visible)
+        {
+            Module1.IBNATIVE_THREAD_ExternalInput_BG_PushProbeListVisibility(_externalInput, probeIndexList, visible);
+            GC.KeepAlive(this);
+        }
+
+        // Saves the current view's camera under a name
+        public void PushBackupView(string viewName)
+        {
+            Module1.IBNATIVE_THREAD_ExternalInput_BG_PushBackupView(_externalInput, viewName);
+            GC.KeepAlive(this);
+        }
+
+        public void PushResetToBackupedView(string viewName)
+        {
+            Module1.IBNATIVE_THREAD_ExternalInput_BG_PushResetToBackupedView(_externalInput, viewName);
+            GC.KeepAlive(this);
+        }
+
+        public void PushUpdateCamera(IBVec3 position, IBVec3 up, IBVec3 target, float fovX, float fovY, float zNear, float zFar, float movementStep)
+        {
+            Module1.IBNATIVE_THREAD_ExternalInput_BG_PushUpdateCamera(_externalInput, position.GetPtr(), up.GetPtr(), target.GetPtr(), fovX, fovY, zNear, zFar, movementStep);
+            GC.KeepAlive(this);
+        }
+
+        // Writes the sky box file from its six pictures (north, south, east, west, top, down)
+        public void PushCreateSkybox(string skyboxFilePath, string north, string south, string east, string west, string top, string down)
+        {
+            Module1.IBNATIVE_THREAD_ExternalInput_BG_PushCreateSkybox(_externalInput, skyboxFilePath, new[] { north, south, east, west, top, down });
+            GC.KeepAlive(this);
+        }
+
+        // Writes the batch file described by data (its Path)
+        public void PushExportBatch(IBExportBatchData data)
+        {
+            IBIVec2 fishEyeResolution = null;
+            data.GetForcedFishEyeCameraResolution(ref fishEyeResolution);
+            ExportBatchDataState state = Module1.ExportBatchData_Data(data.GetNativeData());
+            state.FishEyeX = fishEyeResolution.x;
+            state.FishEyeY = fishEyeResolution.y;
+            fishEyeResolution.Dispose();
+            Module1.IBNATIVE_THREAD_ExternalInput_BG_PushExportBatch(_externalInput, data.GetNativeData());
             GC.KeepAlive(this);
         }
     }

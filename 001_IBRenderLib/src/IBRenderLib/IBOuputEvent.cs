@@ -1,3 +1,4 @@
+using System;
 using System.Security;
 
 namespace IBRenderLib
@@ -31,9 +32,24 @@ namespace IBRenderLib
             return _instance;
         }
 
+        private IBOuputEvent()
+        {
+            _eventOutpput = Module1.EventOutputInstance;
+        }
+
         // Copy constructor
         public IBOuputEvent(IBOuputEvent a)
         {
+        }
+
+        /// <summary>
+        /// The events raised since the last call, indexed by M_EVENT. Reading clears them.
+        /// </summary>
+        public bool[] GetEvents()
+        {
+            bool[] result = Module1.IBNATIVE_THREAD_EventOutput_GetEvents(_eventOutpput);
+            GC.KeepAlive(this);
+            return result;
         }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Security;
 using System.Security.Permissions;
 using Microsoft.Win32.SafeHandles;
@@ -29,6 +31,15 @@ namespace IBRenderLib
             _instance = instance;
 
             return _instance;
+        }
+
+        private IBRepresentedData()
+        {
+            Engine.INIT_BASICS();
+            _baseDataToRepresent = Module1.IBNATIVE_THREAD_BaseData_NativeAndSingletonRegistration;
+            _daoSerializer = Module1.DAOSerializer_GetInstance();
+            _viewManager = Module1.VIEW_MANAGER;
+            _skyLightParameter = new IBSkyLightParameter();
         }
 
         //Copy constructor
@@ -288,10 +299,246 @@ namespace IBRenderLib
             else
             {
                 // A wrapper built around null; CopyBase on it would pass null to native code.
-                IBSkyLightParameter param = new IBSkyLightParameter(null);
+                IBSkyLightParameter param = new IBSkyLightParameter((SkyLightParameter*)null);
                 GC.KeepAlive(this);
                 return (param);
             }
+        }
+
+        public string GetBatchViewName()
+        {
+            if (Module1.IBNATIVE_THREAD_BatchWorker_NativeAndSingletonRegistration == null)
+                Module1.IBNATIVE_THREAD_BatchWorker_NativeAndSingletonRegistration = CreateBatchWorker();
+            Module1.IBNATIVE_THREAD_BatchWorker_Count = Module1.IBNATIVE_THREAD_BatchWorker_Count + 1;
+            string result = Module1.IBNATIVE_THREAD_BatchWorker_GetViewName(Module1.IBNATIVE_THREAD_BatchWorker_NativeAndSingletonRegistration);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        //Reads the project (and batch) files given and prepares the engine to load them
+        public bool PrepareDataFromLoadedJSONInTheEngine(string projectFile)
+        {
+            bool result = Module1.IBNATIVE_THREAD_BaseData_PrepareData(_baseDataToRepresent, projectFile, null);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        public bool PrepareBatchDataFromLoadedJSONInTheEngine(string projectFile, string batchFile)
+        {
+            bool result = Module1.IBNATIVE_THREAD_BaseData_PrepareData(_baseDataToRepresent, projectFile, batchFile);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        public void AskPauseEngine()
+        {
+            Module1.IBNATIVE_THREAD_BaseData_AskPause(_baseDataToRepresent, true);
+            GC.KeepAlive(this);
+        }
+
+        public void AskUnpaused()
+        {
+            Module1.IBNATIVE_THREAD_BaseData_AskPause(_baseDataToRepresent, false);
+            GC.KeepAlive(this);
+        }
+
+        public void SetLicense(bool value)
+        {
+            Module1.IBNATIVE_THREAD_BaseData_SetLicense(_baseDataToRepresent, value);
+            GC.KeepAlive(this);
+        }
+
+        //Names of the saved views
+        public List<string> GetBackupedViewData()
+        {
+            List<string> result = Module1.IBNATIVE_THREAD_BaseData_GetBackupedViewData(_baseDataToRepresent);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        public IBCameraDataBackupDAO GetNamedBackedView(string viewName)
+        {
+            IBCameraDataBackupDAO result = new IBCameraDataBackupDAO(Module1.IBNATIVE_THREAD_BaseData_GetNamedBackedView(_baseDataToRepresent, viewName));
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        //Goals whose palette holds at least one colour
+        public List<M_RENDERING_GOAL> GetAvailablePalette()
+        {
+            List<M_RENDERING_GOAL> result = Module1.IBNATIVE_THREAD_BaseData_GetAvailablePalette(_baseDataToRepresent).Select(goal => (M_RENDERING_GOAL)goal).ToList();
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        //The probes added as views of the next exported batch
+        public void ResetViewToExport()
+        {
+            Module1.IBNATIVE_THREAD_BaseData_ResetViewToExport(_baseDataToRepresent);
+            GC.KeepAlive(this);
+        }
+
+        public void AddProbeViewDataToExport(IBBatchProbeDAO probe)
+        {
+            Module1.IBNATIVE_THREAD_BaseData_AddProbeViewDataToExport(_baseDataToRepresent, probe.GetNative());
+            GC.KeepAlive(this);
+        }
+
+        public string GetLastRenderPath()
+        {
+            string result = Module1.IBNATIVE_THREAD_BaseData_GetLastRenderPath(_baseDataToRepresent);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        public string GetTemporaryComputeDirectory()
+        {
+            string result = Module1.IBNATIVE_THREAD_BaseData_GetTemporaryComputeDirectory(_baseDataToRepresent);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        //Loading progress: translation key of the current step, file being read and fractions from 0 to 1
+        public string GetLoadingMsgTranslationKey()
+        {
+            string result = Module1.IBNATIVE_THREAD_BaseData_GetLoadingMsgKey(_baseDataToRepresent);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        public string GetLoadingTmpFileName()
+        {
+            string result = Module1.IBNATIVE_THREAD_BaseData_GetLoadingFileName(_baseDataToRepresent);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        public float GetLoadingTmpFilePercent()
+        {
+            float result = Module1.IBNATIVE_THREAD_BaseData_GetLoadingPercent(_baseDataToRepresent);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        public float GetOverallPercent()
+        {
+            float result = Module1.IBNATIVE_THREAD_BaseData_GetLoadingPercent(_baseDataToRepresent);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        public M_LOADING_STATE LoadingState
+        {
+            get { LOADING_STATE result = Module1.IBNATIVE_THREAD_BaseData_GetLoadingState(_baseDataToRepresent); GC.KeepAlive(this); return (M_LOADING_STATE)result; }
+        }
+
+        public M_PROGRAM_STATE RealEngineState
+        {
+            get { PROGRAM_STATE result = Module1.IBNATIVE_THREAD_BaseData_GetState(_baseDataToRepresent); GC.KeepAlive(this); return (M_PROGRAM_STATE)result; }
+        }
+
+        public M_PROGRAM_BEHAVIOR EngineBehavior
+        {
+            get { PROGRAM_BEHAVIOR result = Module1.IBNATIVE_THREAD_BaseData_GetBehavior(_baseDataToRepresent); GC.KeepAlive(this); return (M_PROGRAM_BEHAVIOR)result; }
+            set { Module1.IBNATIVE_THREAD_BaseData_SetBehavior(_baseDataToRepresent, (PROGRAM_BEHAVIOR)value); GC.KeepAlive(this); }
+        }
+
+        public M_FREE_CITY_AVAILABLE DefaultCityForUnlicensedVersion
+        {
+            get { FREE_CITY_AVAILABLE result = Module1.IBNATIVE_THREAD_BaseData_GetDefaultCity(_baseDataToRepresent); GC.KeepAlive(this); return (M_FREE_CITY_AVAILABLE)result; }
+        }
+
+        public M_PROJECTFILETYPE ProjectFileType
+        {
+            get { PROJECTFILETYPE result = Module1.IBNATIVE_THREAD_BaseData_GetProjectFileType(_baseDataToRepresent); GC.KeepAlive(this); return (M_PROJECTFILETYPE)result; }
+        }
+
+        public M_RENDERING_GOAL RequirePaletteComputing
+        {
+            get { RENDERING_GOAL result = Module1.IBNATIVE_THREAD_BaseData_GetRequirePaletteComputing(_baseDataToRepresent); GC.KeepAlive(this); return (M_RENDERING_GOAL)result; }
+            set { Module1.IBNATIVE_THREAD_BaseData_SetRequirePaletteComputing(_baseDataToRepresent, (RENDERING_GOAL)value); GC.KeepAlive(this); }
+        }
+
+        //Folder of the loaded project file, ending with '/'
+        public string DAOPath
+        {
+            get { string result = Module1.IBNATIVE_THREAD_BaseData_GetDAOPath(_baseDataToRepresent); GC.KeepAlive(this); return result; }
+        }
+
+        //Name of the loaded project file, without extension
+        public string DAOName
+        {
+            get { string result = Module1.IBNATIVE_THREAD_BaseData_GetDAOName(_baseDataToRepresent); GC.KeepAlive(this); return result; }
+        }
+
+        public string ExecutablePath
+        {
+            get { string result = Module1.IBNATIVE_THREAD_BaseData_GetExecutablePath(_baseDataToRepresent); GC.KeepAlive(this); return result; }
+        }
+
+        public string TemporaryExportFilePath
+        {
+            get { string result = Module1.IBNATIVE_THREAD_BaseData_GetTemporaryExportFilePath(_baseDataToRepresent); GC.KeepAlive(this); return result; }
+        }
+
+        public string PaletteDirectory
+        {
+            get { string result = Module1.IBNATIVE_THREAD_BaseData_GetPaletteDirectory(_baseDataToRepresent); GC.KeepAlive(this); return result; }
+        }
+
+        public string DataFilePath
+        {
+            get { string result = Module1.IBNATIVE_THREAD_BaseData_GetDataFilePath(_baseDataToRepresent); GC.KeepAlive(this); return result; }
+            set { Module1.IBNATIVE_THREAD_BaseData_SetDataFilePath(_baseDataToRepresent, value); GC.KeepAlive(this); }
+        }
+
+        public string ExportFilePath
+        {
+            get { string result = Module1.IBNATIVE_THREAD_BaseData_GetExportFilePath(_baseDataToRepresent); GC.KeepAlive(this); return result; }
+            set { Module1.IBNATIVE_THREAD_BaseData_SetExportFilePath(_baseDataToRepresent, value); GC.KeepAlive(this); }
+        }
+
+        public string ModelPath
+        {
+            get { string result = Module1.IBNATIVE_THREAD_BaseData_GetModelPath(_baseDataToRepresent); GC.KeepAlive(this); return result; }
+            set { Module1.IBNATIVE_THREAD_BaseData_SetModelPath(_baseDataToRepresent, value); GC.KeepAlive(this); }
+        }
+
+        public string SkyboxPath
+        {
+            get { string result = Module1.IBNATIVE_THREAD_BaseData_GetSkyboxPath(_baseDataToRepresent); GC.KeepAlive(this); return result; }
+            set { Module1.IBNATIVE_THREAD_BaseData_SetSkyboxPath(_baseDataToRepresent, value); GC.KeepAlive(this); }
+        }
+
+        public string PaletteName
+        {
+            get { string result = Module1.IBNATIVE_THREAD_BaseData_GetPaletteName(_baseDataToRepresent); GC.KeepAlive(this); return result; }
+            set { Module1.IBNATIVE_THREAD_BaseData_SetPaletteName(_baseDataToRepresent, value); GC.KeepAlive(this); }
+        }
+
+        public string PalettePath
+        {
+            get { string result = Module1.IBNATIVE_THREAD_BaseData_GetPalettePath(_baseDataToRepresent); GC.KeepAlive(this); return result; }
+            set { Module1.IBNATIVE_THREAD_BaseData_SetPalettePath(_baseDataToRepresent, value); GC.KeepAlive(this); }
+        }
+
+        public string Version
+        {
+            get { string result = Module1.IBNATIVE_THREAD_BaseData_GetVersion(_baseDataToRepresent); GC.KeepAlive(this); return result; }
+            set { Module1.IBNATIVE_THREAD_BaseData_SetVersion(_baseDataToRepresent, value); GC.KeepAlive(this); }
+        }
+
+        public bool SafeMode
+        {
+            get { bool result = Module1.IBNATIVE_THREAD_BaseData_GetSafeMode(_baseDataToRepresent); GC.KeepAlive(this); return result; }
+            set { Module1.IBNATIVE_THREAD_BaseData_SetSafeMode(_baseDataToRepresent, value); GC.KeepAlive(this); }
+        }
+
+        //Resume a batch from its ".save" file
+        public bool UseSaveFileForBatch
+        {
+            get { bool result = Module1.IBNATIVE_THREAD_BaseData_GetUseSaveFileForBatch(_baseDataToRepresent); GC.KeepAlive(this); return result; }
+            set { Module1.IBNATIVE_THREAD_BaseData_SetUseSaveFileForBatch(_baseDataToRepresent, value); GC.KeepAlive(this); }
         }
     }
 }

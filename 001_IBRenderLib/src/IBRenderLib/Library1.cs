@@ -18,6 +18,14 @@ namespace IBRenderLib
         protected readonly IBDVec3 _receiveEnergy;
         protected readonly IBVec3 _probeRepresentationColor;
 
+        public IBProbe()
+        {
+            _scenePosition = new IBVec3();
+            _visibleEnergy = new IBDVec3();
+            _receiveEnergy = new IBDVec3();
+            _probeRepresentationColor = new IBVec3();
+        }
+
         public unsafe void SetRealProbe(Probe* realProbe)
         {
             _realProbe = realProbe;
@@ -179,6 +187,13 @@ namespace IBRenderLib
         /// Never set to true in this class, so CleanMembers frees nothing unless that changes.
         /// </summary>
         private bool _haveToClean = false;
+
+        public IBExpositionProbe()
+        {
+            _maxOutputColor = new IBVec3();
+            _maxOutputUtils = new IBVec3();
+        }
+
         /// <summary>
         /// Frees the native storage behind the vector wrappers. The sizes match their element
         /// layouts: 12 bytes is three floats and 24 bytes is three doubles.
@@ -251,6 +266,21 @@ namespace IBRenderLib
         }
         public unsafe ExpositionProbe* GetExpositionProbe() { return _expositionRealProbe; }
 
+        //Highest energy seen by the probe, as a luminance (cd/m²) or an illuminance (lux)
+        public unsafe float GetMaxValueAsLuminance()
+        {
+            float result = Module1.ExpositionProbe_GetMaxValueAsLuminance(_expositionRealProbe);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        public unsafe float GetMaxValueAsIlluminance()
+        {
+            float result = Module1.ExpositionProbe_GetMaxValueAsIlluminance(_expositionRealProbe);
+            GC.KeepAlive(this);
+            return result;
+        }
+
         /// <summary>
         /// Sets both pointers, so base-class getters and exposure-specific getters address the same
         /// native object.
@@ -304,6 +334,11 @@ namespace IBRenderLib
         private unsafe ProbeManager* _probeManager;
 
         private static IBProbeUtils _instance = null;
+
+        private unsafe IBProbeUtils()
+        {
+            _probeManager = Module1.VIEWMGR;
+        }
 
         private IBProbeUtils(IBProbeUtils arg)
         {
@@ -401,7 +436,7 @@ namespace IBRenderLib
         }
     }
 
-    public class IBTLConstante
+    public partial class IBTLConstante
     {
     }
 
@@ -413,6 +448,13 @@ namespace IBRenderLib
         {
             this._renderingLimit = renderingLimit;
         }
+
+        public unsafe float GetReinhardExpositionFactor()
+        {
+            float result = Module1.RenderingLimit_GetReinhardExpositionFactor(_renderingLimit);
+            GC.KeepAlive(this);
+            return result;
+        }
     }
 
     public class IBIndicator
@@ -422,6 +464,29 @@ namespace IBRenderLib
         public unsafe IBIndicator(Indicator* indic)
         {
             this._indicator = indic;
+        }
+
+        private unsafe float Get(INDICATOR_TYPE type)
+        {
+            float result = Module1.Indicator_Get(_indicator, type);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        public float GetDGP() { return Get(INDICATOR_TYPE.DGP); }
+        public float GetDGI() { return Get(INDICATOR_TYPE.DGI); }
+        public float GetUGR() { return Get(INDICATOR_TYPE.UGR); }
+        public float GetDGR() { return Get(INDICATOR_TYPE.DGR); }
+        public float GetVCP() { return Get(INDICATOR_TYPE.VCP); }
+        public float GetCGI() { return Get(INDICATOR_TYPE.CGI); }
+        public float GetUGP() { return Get(INDICATOR_TYPE.UGP); }
+        public float GetLVeil() { return Get(INDICATOR_TYPE.LVEIL); }
+
+        public unsafe double GetComputationConfidence()
+        {
+            double result = Module1.Indicator_GetComputationConfidence(_indicator);
+            GC.KeepAlive(this);
+            return result;
         }
     }
     /// <summary>
@@ -495,6 +560,46 @@ namespace IBRenderLib
             IntPtr result = (IntPtr)Module1.ViewGetWindowWPtr(this._nativeView);
             GC.KeepAlive(this);
             return result;
+        }
+
+        public unsafe M_RENDERING_GOAL GetRenderingGoal()
+        {
+            M_RENDERING_GOAL result = (M_RENDERING_GOAL)Module1.View_GetRenderingGoal(this._nativeView);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        public unsafe int GetToneMapping()
+        {
+            int result = (int)Module1.View_GetToneMapping(this._nativeView);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        //Name of the saved view this view shows ("" if none)
+        public unsafe string GetDefaultViewName()
+        {
+            string result = Module1.View_GetDefaultViewName(this._nativeView);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        public unsafe void SetUIViewName(string name)
+        {
+            Module1.View_SetUIViewName(this._nativeView, name);
+            GC.KeepAlive(this);
+        }
+
+        public unsafe void UpdateCameraFovX(float value)
+        {
+            Module1.View_UpdateCameraFovX(this._nativeView, value);
+            GC.KeepAlive(this);
+        }
+
+        public unsafe void UpdateCameraFovY(float value)
+        {
+            Module1.View_UpdateCameraFovY(this._nativeView, value);
+            GC.KeepAlive(this);
         }
 
         public unsafe float GetMovementStep()
@@ -878,6 +983,12 @@ namespace IBRenderLib
                 : new IBViewManager();
             _instance = instance;
             return _instance;
+        }
+
+        private unsafe IBViewManager()
+        {
+            _viewMgr = Module1.VIEW_MANAGER;
+            _techManager = Module1.TECHNIC_MANAGER;
         }
 
         public IBViewManager(IBViewManager arg)

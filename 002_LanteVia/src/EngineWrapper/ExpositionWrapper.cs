@@ -82,14 +82,14 @@ namespace LanteVia.EngineWrapper
 			W_TONEMAPPING_TECHNIC toneMappingTechnic = ((Tools.ComboBoxItem<W_TONEMAPPING_TECHNIC>)parent.ToneMappingTechnicComboBox.SelectedItem).Value;
 			InputWrapper instance = InputWrapper.GetInstance();
 			float factorValue = ConvertCustomScaleToReinhartFactor(parent, parent.ExpositionTrackBar.Value);
-			instance.PushSwitchExpositionStatus(method, factorValue);
+			instance.PushSwitchExpositionStatus((M_EXPOSITION_STATUS)method, factorValue);
 		}
 
 		public void ChangeToneMapping(DLUMINAE parent)
 		{
 			InputWrapper instance = InputWrapper.GetInstance();
 			W_TONEMAPPING_TECHNIC m_toneMapping = ((Tools.ComboBoxItem<W_TONEMAPPING_TECHNIC>)parent.ToneMappingTechnicComboBox.SelectedItem).Value;
-			instance.PushSwitchToneMappingTechnic(m_toneMapping);
+			instance.PushSwitchToneMappingTechnic((M_RENDERING_TONEMAPPING)m_toneMapping);
 		}
 
 		private int ConvertGeneralToneMapperToCustomScale(DLUMINAE parent, float factor)

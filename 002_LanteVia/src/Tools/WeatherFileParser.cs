@@ -243,7 +243,7 @@ namespace LanteVia.Tools
             // Any failure shows a modal dialog, so this must run on the UI thread.
             if (parsingSucceded == false)
             {
-                MultiLanguage mlt = MultiLanguage.GetInstance();
+                MultiLanguage.MultiLanguageTool mlt = MultiLanguage.MultiLanguageTool.GetInstance();
                 PopUpWindow w = new PopUpWindow();
 
                 string content = mlt.GetTranslateMsg(ConfigLanguage.TL_WEATHER_FILE_ERROR);

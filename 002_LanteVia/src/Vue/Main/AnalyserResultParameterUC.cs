@@ -416,7 +416,7 @@ namespace LanteVia.Vue.Main
             GenericRadioButtonChanged(_timeLimitDataGridView, _timeLimitCheckBoxColumn.Index, _timeValueColumn.Index, out value);
 
             if (value >= 0)
-                _currentParamter.CDGPEXCEED = value;
+                _currentParamter.CDGPEXCEED = value / 100;
 
             return true;
         }

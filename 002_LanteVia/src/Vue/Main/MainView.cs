@@ -669,7 +669,7 @@ namespace LanteVia.Vue.Main
             if (killAllIfRequired)
             {
                 int lCount = 0;
-                while (Data.EngineBridge.GlobalThreadStatus != M_THREAD_STATUS.READY)
+                while (Data.EngineBridge.GlobalThreadStatus != ENGINE_THREAD_STATUS.NONE)
                 {
                     PutTaskDelay(250);
                     ++lCount;
@@ -682,7 +682,7 @@ namespace LanteVia.Vue.Main
                 return;
             }
 
-            while (Data.EngineBridge.GlobalThreadStatus != M_THREAD_STATUS.READY)
+            while (Data.EngineBridge.GlobalThreadStatus != ENGINE_THREAD_STATUS.NONE)
             {
                 PutTaskDelay();
             }

@@ -7,11 +7,6 @@ using System.Windows.Forms;
 using LanteVia.EngineWrapper;
 using LanteVia.Tools;
 using LanteVia.Tools.MultiLanguage;
-using LanteVia.Tools.Import;
-using LanteVia.Modifier;
-using LanteVia.Tools.Export;
-using LanteVia.Tools.Logger;
-using LanteVia.Tools.Operator;
 
 namespace LanteVia.Vue.Material
 {

@@ -4,10 +4,6 @@ using System.Collections.Generic;
 using LanteVia.EngineWrapper;
 using LanteVia.Tools;
 using LanteVia.Tools.MultiLanguage;
-using LanteVia.Tools.Import;
-using LanteVia.Modifier;
-using LanteVia.Tools.Export;
-using RenderLibCore.Tools;
 using System.Drawing;
 
 namespace LanteVia.Vue.Material

@@ -5,10 +5,6 @@ using LanteVia.Tools;
 using LanteVia.Tools.Generic;
 using LanteVia.EngineWrapper;
 using LanteVia.Tools.MultiLanguage;
-using LanteVia.Tools.Import;
-using LanteVia.Modifier;
-using LanteVia.Tools.Export;
-using LanteVia.XPR_Classes;
 
 namespace LanteVia.Vue.Material
 {

@@ -276,7 +276,7 @@ namespace LanteVia.Vue.Material
 				IBGlobalDAO globalDao = ds.GetGlobalDAO();
                 RadianceData radianceData = RadianceData.GetInstance();
                 radianceData.LoadData(rd.DAOPath + globalDao.GetSceneDAO().GetModelPath());
-                GeoFile[] geoFileEnumerable = radianceData.GeoFileList;
+                GeoFile[] geoFileEnumerable = radianceData.GeoFileList.ToArray();
                 int geoListLength = geoFileEnumerable.Count();
                 int index = -1;
                 if (geoListLength > 0)

@@ -11,7 +11,6 @@ using LanteVia.Vue;
 using System.Configuration;
 using LanteVia.Tools.Generic;
 using LanteVia.Vue.Export;
-using LanteVia.Vue.Import;
 using LanteVia.Tools.Vue;
 using LanteVia.CustomConfiguration;
 using System.Windows.Forms.VisualStyles;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 
 using LanteVia.Tools;
-using LanteVia.Data;
 using LanteVia.EngineWrapper;
 
 namespace LanteVia.Vue.RenderingViews

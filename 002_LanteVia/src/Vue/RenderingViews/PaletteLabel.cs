@@ -2,9 +2,6 @@ using System.Windows.Forms;
 
 
 using LanteVia.Tools;
-using LanteVia.UI;
-using LanteVia.Model;
-using LanteVia.Data;
 
 
 namespace LanteVia.Vue.RenderingViews

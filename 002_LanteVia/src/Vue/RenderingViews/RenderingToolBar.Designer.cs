@@ -35,13 +35,13 @@ namespace LanteVia.Vue.RenderingViews
             this._renderingGoalCombobox = new System.Windows.Forms.ComboBox();
             this._compassViewButton = new System.Windows.Forms.Button();
             this._resumPlayRenderingButton = new System.Windows.Forms.Button();
-            this._paletteLabel = new LanteVia.PaletteLabel();
+            this._paletteLabel = new LanteVia.Vue.RenderingViews.PaletteLabel();
             this._expositionViewButton = new System.Windows.Forms.Button();
             this._fovButton = new System.Windows.Forms.Button();
             this._cameraTypeComboBox = new System.Windows.Forms.ComboBox();
             this._savedViewListComboBox = new System.Windows.Forms.ComboBox();
             this._indicatorButton = new System.Windows.Forms.Button();
-            this._viewsMoreButton = new LanteVia.ViewMoreButton();
+            this._viewsMoreButton = new LanteVia.Vue.RenderingViews.ViewMoreButton();
             this._denoizeButton = new System.Windows.Forms.Button();
             this._targetCenterSceneButton = new System.Windows.Forms.Button();
             this._exportButton = new System.Windows.Forms.Button();
@@ -287,7 +287,7 @@ namespace LanteVia.Vue.RenderingViews
         private System.Windows.Forms.ToolTip _renderingToolTip;
         private System.Windows.Forms.ComboBox _renderingGoalCombobox;
         private System.Windows.Forms.Button _switchFakeColorButton;
-        private LanteVia.PaletteLabel _paletteLabel;
+        private LanteVia.Vue.RenderingViews.PaletteLabel _paletteLabel;
         private System.Windows.Forms.Button _expositionViewButton;
         private System.Windows.Forms.Button _fovButton;
         private System.Windows.Forms.ComboBox _cameraTypeComboBox;

@@ -66,7 +66,7 @@ namespace LanteVia.Vue.RenderingViews
             // _expositionUserControl
             // 
             this._expositionUserControl.EnergyFactor = 0F;
-            this._expositionUserControl.ExpositionTrackBarManip = JalnoRia.Tools.EXPOSITION_TRACKBAR_MANIP.EXPOSITION_TRACKBAR_MANIP_NONE;
+            this._expositionUserControl.ExpositionTrackBarManip = LanteVia.EXPOSITION_TRACKBAR_MANIP.EXPOSITION_TRACKBAR_MANIP_NONE;
             this._expositionUserControl.Location = new System.Drawing.Point(3, 39);
             this._expositionUserControl.LockTrackbarEvent = false;
             this._expositionUserControl.MaxEnergyValue = 0F;

@@ -8,13 +8,11 @@ using System.Windows.Forms;
 using BRMarshalling = System.Runtime.InteropServices.Marshal;
 
 using LanteVia.Tools;
-using LanteVia.Tools.Paint;
 using LanteVia.Vue.Generic;
 using LanteVia.Tools.MultiLanguage;
 using LanteVia.Properties;
 using LanteVia.Tools.Generic;
 
-using RenderLib;
 using IBRenderLib;
 
 namespace LanteVia.Vue.RenderingViews

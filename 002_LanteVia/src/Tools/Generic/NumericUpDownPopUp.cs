@@ -1,0 +1,83 @@
+using LanteVia.Properties;
+using LanteVia.Tools.MultiLanguage;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace LanteVia.Tools.Generic
+{
+    /// <summary>
+    /// Modal number prompt: ShowDialog returns DialogResult.OK (Enter) or DialogResult.Cancel.
+    /// </summary>
+    public class NumericUpDownPopUp : Form
+    {
+        private Label _label;
+        private NumericUpDown _numericUpDown;
+        private Button _okButton;
+        private Button _cancelButton;
+
+        public Label Label { get { return _label; } }
+        public NumericUpDown NumericUpDown { get { return _numericUpDown; } }
+
+        public NumericUpDownPopUp()
+        {
+            MultiLanguageTool multiLanguage = MultiLanguageTool.GetInstance();
+
+            InitializeComponent();
+            _okButton.Text = multiLanguage.GetTranslateMsg(Resources.TL_OK);
+            _cancelButton.Text = multiLanguage.GetTranslateMsg(Resources.TL_Cancel);
+        }
+
+        private void InitializeComponent()
+        {
+            _label = new Label();
+            _numericUpDown = new NumericUpDown();
+            _okButton = new Button();
+            _cancelButton = new Button();
+            SuspendLayout();
+            // 
+            // _label
+            // 
+            _label.Location = new Point(12, 9);
+            _label.Size = new Size(276, 36);
+            _label.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            // 
+            // _numericUpDown
+            // 
+            _numericUpDown.Location = new Point(12, 50);
+            _numericUpDown.Size = new Size(276, 20);
+            _numericUpDown.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            // 
+            // _okButton
+            // 
+            _okButton.Anchor = AnchorStyles.Bottom;
+            _okButton.DialogResult = DialogResult.OK;
+            _okButton.Location = new Point(70, 88);
+            _okButton.Size = new Size(75, 23);
+            // 
+            // _cancelButton
+            // 
+            _cancelButton.Anchor = AnchorStyles.Bottom;
+            _cancelButton.DialogResult = DialogResult.Cancel;
+            _cancelButton.Location = new Point(155, 88);
+            _cancelButton.Size = new Size(75, 23);
+            // 
+            // NumericUpDownPopUp
+            // 
+            AcceptButton = _okButton;
+            CancelButton = _cancelButton;
+            ClientSize = new Size(300, 120);
+            Controls.Add(_label);
+            Controls.Add(_numericUpDown);
+            Controls.Add(_okButton);
+            Controls.Add(_cancelButton);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterParent;
+            Icon = Resources.soft_icon;
+            ResumeLayout(false);
+            PerformLayout();
+        }
+    }
+}

@@ -78,6 +78,7 @@ public static unsafe partial class Eng
         if (Dao.ProjectPath == "" || !File.Exists(Dao.ProjectPath))
         {
             Logger.Push("ERROR", "project file not found: " + Dao.ProjectPath);
+            Loading = LOADING_STATE.FINISH;
             Raise(EVENT.ISSUE_DETECTED);
             return false;
         }
@@ -139,13 +140,11 @@ public static unsafe partial class Eng
         return true;
     }
 
-    static int DebugCount;
     public static IBENGINE_STATUS LoopOnce()
     {
         Thread.Sleep(30);
         lock (Lock)
         {
-            if (DebugCount++ % 100 == 0) Logger.Push("DEBUG", "loop views=" + Views.Count + " state=" + State + " status=" + Status + " current=" + CurrentView);
             if (StopAsked || Status != IBENGINE_STATUS.RUNNING)
             {
                 Status = IBENGINE_STATUS.STOPCALLED;
@@ -386,6 +385,8 @@ public static unsafe partial class Module1
 
     public static bool IBNATIVE_THREAD_BaseData_PrepareData(BaseData* a0, string project, string batch)
     {
+        if (string.IsNullOrEmpty(project))
+            return false;
         if (Path.GetFullPath(project) != (Dao.ProjectPath == "" ? "" : Path.GetFullPath(Dao.ProjectPath)))
             Dao.LoadProject(project);
         if (batch != null)

@@ -69,6 +69,7 @@ public static unsafe partial class Eng
     {
         Views.Clear();
         CurrentView = -1;
+        NextViewId = 0;
     }
 
     // The camera as it was before a change goes on the undo stack.
@@ -394,7 +395,9 @@ public static unsafe partial class Module1
     public static ExpositionProbe* GetExpositionProbe(ProbeManager* a0, View* a1) { return a1 == null ? null : &a1->Exposition; }
     public static int NB_PROBE_TO_HARVEST(ProbeManager* a0) { lock (Eng.Lock) return Eng.Probes.Count; }
     public static bool IBN_PROBE(ProbeManager* a0) { lock (Eng.Lock) return Eng.Probes.Count > 0; }
-    public static Probe* GET_PROBE(ProbeManager* a0, int a1) { lock (Eng.Lock) return a1 >= 0 && a1 < Eng.Probes.Count ? (Probe*)Eng.Probes[a1] : null; }
+    // An index past the list (probes deleted meanwhile) reads as an empty probe.
+    private static readonly Probe* NoProbe = (Probe*)AllocateRaw((ulong)sizeof(Probe));
+    public static Probe* GET_PROBE(ProbeManager* a0, int a1) { lock (Eng.Lock) return a1 >= 0 && a1 < Eng.Probes.Count ? (Probe*)Eng.Probes[a1] : NoProbe; }
     public static PROBE_GENERATION_GRID GetProbeGridType(ProbeManager* a0) { return Eng.ProbeGrid; }
     public static void SetProbeGridType(ProbeManager* a0, PROBE_GENERATION_GRID a1) { Eng.ProbeGrid = a1; }
     public static vec3* GetMaxOutputColor(ExpositionProbe* a0) { return &a0->MaxOutputColor; }

@@ -68,6 +68,7 @@ namespace LanteVia.Tools
         /// </summary>
         public static void CopyFolder(string src, string dest)
         {
+            Directory.CreateDirectory(dest);
             // Copy dir branch
             foreach (string dirPath in Directory.GetDirectories(src, "*", SearchOption.AllDirectories))
             {

@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using Xunit.Abstractions;
+using Xunit.Sdk;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestCollectionOrderer("LanteVia.Tests.QuitLast", "LanteVia.Tests")]
+
+namespace LanteVia.Tests
+{
+    /// <summary>
+    /// The program as Program.Main starts it (Data.Initialize, DLightSimulator, Application.Run), on its own
+    /// UI thread, once for the whole test run; the "Quit" collection runs last and ends it.
+    /// </summary>
+    public static class ProgramSession
+    {
+        private static DLightSimulator _simulator;
+        public static Thread UiThread;
+        private static readonly object _lock = new object();
+
+        public static DLightSimulator Start()
+        {
+            lock (_lock)
+            {
+                if (_simulator != null)
+                    return _simulator;
+                var ready = new ManualResetEventSlim();
+                Exception failure = null;
+                UiThread = new Thread(() =>
+                {
+                    try
+                    {
+                        CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("en-US");
+                        Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                        Data.Initialize(MODE.GUI);
+                        var simulator = new DLightSimulator(new string[0]);
+                        simulator.Shown += (s, e) => { _simulator = simulator; ready.Set(); };
+                        Application.Run(simulator);
+                    }
+                    catch (Exception e) { failure = e; ready.Set(); }
+                });
+                UiThread.SetApartmentState(ApartmentState.STA);
+                UiThread.IsBackground = true;
+                UiThread.Start();
+                ready.Wait(TimeSpan.FromSeconds(60));
+                if (failure != null)
+                    throw failure;
+                return _simulator;
+            }
+        }
+
+        public static void Ui(Action action) { Start().Invoke(action); }
+
+        public static T Ui<T>(Func<T> func) { return (T)Start().Invoke(func); }
+
+        /// <summary>Runs an action on the UI thread without waiting (for actions that open modal windows).</summary>
+        public static void UiLater(Action action) { Start().BeginInvoke(action); }
+
+        /// <summary>A menu item of the main window, found by its Name.</summary>
+        public static ToolStripMenuItem MenuItem(string name)
+        {
+            return Ui(() =>
+            {
+                var strip = (MenuStrip)Data.MainForm.Controls.Find("_mainMenuStrip", true)[0];
+                return Items(strip.Items).First(i => i.Name == name);
+            });
+        }
+
+        private static IEnumerable<ToolStripMenuItem> Items(ToolStripItemCollection items)
+        {
+            foreach (var item in items.OfType<ToolStripMenuItem>())
+            {
+                yield return item;
+                foreach (var child in Items(item.DropDownItems))
+                    yield return child;
+            }
+        }
+
+        public static bool WaitFor(Func<bool> condition, int timeoutMs = 20000)
+        {
+            var end = DateTime.Now.AddMilliseconds(timeoutMs);
+            while (DateTime.Now < end)
+            {
+                if (Ui(condition))
+                    return true;
+                Thread.Sleep(50);
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Answers every modal window that opens on the UI thread while it runs, and keeps the texts it showed.
+        /// </summary>
+        public sealed class DialogAnswerer : IDisposable
+        {
+            private readonly System.Windows.Forms.Timer _timer;
+            public readonly List<string> Seen = new List<string>();
+
+            public DialogAnswerer(DialogResult answer)
+            {
+                _timer = Ui(() => new System.Windows.Forms.Timer { Interval = 100 });
+                _timer.Tick += (s, e) =>
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        lock (Seen)
+                            Seen.Add(form.Text + "|" + string.Join("|", Texts(form)));
+                        form.DialogResult = answer;
+                    }
+                };
+                Ui(() => _timer.Start());
+            }
+
+            private static IEnumerable<string> Texts(Control control)
+            {
+                foreach (Control child in control.Controls)
+                {
+                    yield return child.Text;
+                    foreach (var text in Texts(child))
+                        yield return text;
+                }
+            }
+
+            public bool Saw(string text)
+            {
+                lock (Seen)
+                    return Seen.Any(s => s.Contains(text));
+            }
+
+            public void Dispose()
+            {
+                if (UiThread.IsAlive)
+                    Ui(() => _timer.Stop());
+            }
+        }
+    }
+
+    public class QuitLast : ITestCollectionOrderer
+    {
+        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> testCollections)
+        {
+            return testCollections.OrderBy(c => c.DisplayName.Contains("Quit") ? 1 : 0);
+        }
+    }
+}

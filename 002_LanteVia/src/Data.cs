@@ -49,7 +49,6 @@ namespace LanteVia
         /// A path cannot hold '|', so each entry is split at its first '|'.
         /// </summary>
         private const string CONFIG_RECENT_PROJECTS = "recentProjects";
-        private const int RECENT_PROJECTS_MAX = 10;
         private const string CONFIG_REGISTER_ID = "registerId";
         private const string CONFIG_REGISTER_KEY = "registerKey";
 
@@ -229,8 +228,6 @@ namespace LanteVia
         {
             LastOpenProjectList.RemoveAll(item => item.Key == ProjectFilename);
             LastOpenProjectList.Add(new KeyValuePair<string, string>(ProjectFilename, projectName));
-            if (LastOpenProjectList.Count > RECENT_PROJECTS_MAX)
-                LastOpenProjectList.RemoveAt(0);
             SaveRecentList();
         }
 

@@ -37,6 +37,7 @@ namespace LanteVia.Tests
                     {
                         CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("en-US");
                         Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                        InstallAnalyserTemplate();
                         Data.Initialize(MODE.GUI);
                         var simulator = new DLightSimulator(new string[0]);
                         simulator.Shown += (s, e) => { _simulator = simulator; ready.Set(); };
@@ -52,6 +53,21 @@ namespace LanteVia.Tests
                     throw failure;
                 return _simulator;
             }
+        }
+
+        /// <summary>
+        /// Preferences copies the analyser template from beside the executable, which under the test host is not the
+        /// program's folder: put the template where a first start of the program leaves it.
+        /// </summary>
+        private static void InstallAnalyserTemplate()
+        {
+            string target = System.IO.Path.Combine(Data.INSTANT_FOLDER, Data.INSTANT_VERSION, "ExportAnalyser");
+            if (System.IO.Directory.Exists(target))
+                return;
+            string source = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "ExportAnalyser");
+            System.IO.Directory.CreateDirectory(target);
+            foreach (string file in System.IO.Directory.GetFiles(source))
+                System.IO.File.Copy(file, System.IO.Path.Combine(target, System.IO.Path.GetFileName(file)));
         }
 
         public static void Ui(Action action) { Start().Invoke(action); }

@@ -93,9 +93,10 @@ namespace LanteVia
         public static int RenderingBaseWidth = -1;
         public static int RenderingBaseHeight = -1;
         /// <summary>
-        /// The minimum width of the rendering toolbar.
+        /// The rendering toolbar's designed width (RenderingToolBar.Designer.cs): a narrower view
+        /// makes its controls overlap.
         /// </summary>
-        public static int MinimumRenderingWidth = 310;
+        public static int MinimumRenderingWidth = 887;
 
         public static MODE ConsoleMode = MODE.MODE_GUI;
         public static string ProjectFilename = "";
@@ -178,7 +179,7 @@ namespace LanteVia
 
             if (!File.Exists(APP_CONFIG_PATH))
             {
-                string shippedConfig = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Resources", "LanteVia.config");
+                string shippedConfig = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "LanteVia.config");
                 Directory.CreateDirectory(Path.GetDirectoryName(APP_CONFIG_PATH));
                 File.Copy(shippedConfig, APP_CONFIG_PATH);
             }

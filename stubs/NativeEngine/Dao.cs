@@ -22,7 +22,8 @@
 //     "SimplifiedDGP": false, "PaletteUsed": 1, "PalettePath": "", "PeriodType": 0, "MeteoFileName": "",
 //     "PeriodStartMonth": 6, ... "PeriodEndMinute": 0, "GenSkyList": [ "gensky 6 21 12 +s -a 48.14 -o -11.58 -m -15" ],
 //     "Views": [ { "NamePrefix": "Entrance", "JobsToDo": [ 1, 2 ] } ], "Probes": [ { "Name": "...", "ScenePosition": {...}, ... } ] } }
-//   beside it, <batch>.save = { "Done": <jobs finished> } (resume data); results go to the folder <batch>-results/.
+//   beside it, <batch>.save = { "Done": <jobs finished> } (resume data); results go to the folder
+//   CALROREXExport/<batch>-results/ beside it (results.json, images/<view>_<goal>_<date>_<sky>_<palette top>.png).
 // Probe list (.dlsbplj; .dlsbplb = int count then 12 floats per probe, the four vectors in the order below):
 // { "ProbeListDAO": { "ProbesList": [ { "LookPosition": {...}, "LookDirection": {...}, "ScenePosition": {...}, "SceneNormal": {...} } ] } }
 using System;
@@ -292,12 +293,14 @@ public static unsafe partial class Module1
         }
     }
 
-    // The settings part (window, hardware, model path) written over the file as it was loaded.
+    // The settings part (window, hardware, model path) written over the file as it was loaded, and the palette to the
+    // file it names (palette "save as" and load call only this).
     public static void DAOSerializer_SaveOriginalData(DAOSerializer* a0)
     {
         Dao.BaseProject.GlobalDAO.HardwareDAO.PalettePath = Dao.Project.GlobalDAO.HardwareDAO.PalettePath;
         if (Dao.ProjectPath != "")
             Dao.Write(Dao.ProjectPath, Dao.BaseProject);
+        Dao.SavePalette();
     }
 
     public static void DAOSerializer_SavePaletteDataOnly(DAOSerializer* a0) { Dao.SavePalette(); }

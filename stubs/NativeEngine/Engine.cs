@@ -9,6 +9,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
+using System.Xml.Linq;
 
 public class ViewInfo
 {
@@ -27,9 +28,9 @@ public static unsafe partial class Eng
     public static LOADING_STATE Loading;
     public static string LoadingFile = "";
     private static readonly bool[] Events = new bool[(int)EVENT.TOTAL];
-    public static bool StopAsked, License, SafeMode, UseSaveFileForBatch = true, ForceRendering, CameraLocked;
+    public static bool StopAsked, License, SafeMode, UseSaveFileForBatch = true, ForceRendering, CameraLocked, PauseSwitchAsked;
     public static DateTime ReloadUntil;
-    public static string Version = "", DataFilePath = "", ExportFilePath = "", TemporaryExportFilePath = "", LastRenderPath = "";
+    public static string Version = "", DataFilePath = Setting("dataFileDirectory"), ExportFilePath = Setting("ExportDirectory"), TemporaryExportFilePath = "", LastRenderPath = "";
     public static RENDERING_GOAL RequirePaletteComputing;
     public static FREE_CITY_AVAILABLE DefaultCity = FREE_CITY_AVAILABLE.MUNICH;
     public static SkyLightParameter Sky = SkyStore.Default();
@@ -46,6 +47,22 @@ public static unsafe partial class Eng
     };
 
     public static void Raise(EVENT e) { lock (Events) Events[(int)e] = true; }
+
+    // A value of the program's configuration (<appdata>/LanteVia/1.0/LanteVia.config, written by its option windows),
+    // read at start: folders (relative to the program) and techniques ("True" = CPU).
+    public static string Setting(string key)
+    {
+        string path = Path.Combine(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LanteVia"), "1.0"), "LanteVia.config");
+        XElement add = File.Exists(path) ? XDocument.Load(path).Descendants("add").FirstOrDefault(a => (string)a.Attribute("key") == key) : null;
+        return add == null ? "" : (string)add.Attribute("value") ?? "";
+    }
+
+    public static TechnicManager* Technic(TechnicManager* t)
+    {
+        t->FastRendering = Setting("move_technic") == "False" ? FAST_RENDERING_TYPE.GPU : FAST_RENDERING_TYPE.CPU;
+        t->Denoizing = Setting("denoize_technic") == "False" ? DENOIZING_TYPE.GPU : DENOIZING_TYPE.CPU;
+        return t;
+    }
 
     public static bool[] PopEvents()
     {
@@ -71,7 +88,7 @@ public static unsafe partial class Eng
         lock (Lock)
         {
             Status = IBENGINE_STATUS.LOADCONTENT;
-            StopAsked = false;
+            StopAsked = PauseSwitchAsked = false;
             RemoveAllViews();
             Probes.Clear();
         }
@@ -85,6 +102,7 @@ public static unsafe partial class Eng
         SceneDAOData scene = Dao.Project.GlobalDAO.SceneDAO;
         Step(LOADING_STATE.IBN_DATA, Path.GetFileName(Dao.ProjectPath));
         Step(LOADING_STATE.PREPARE_FOLDER, Dao.Folder);
+        Directory.CreateDirectory(Dao.Folder + "CALROREXTempComputation"); // the project's computation cache (.bin files)
         Step(LOADING_STATE.GENSKY, scene.Sky);
         lock (Lock)
         {
@@ -152,6 +170,9 @@ public static unsafe partial class Eng
             }
             if (State == PROGRAM_STATE.M_RENDERING && DateTime.Now >= ReloadUntil)
                 State = PROGRAM_STATE.CHECK_LOADING;
+            if (PauseSwitchAsked && (State == PROGRAM_STATE.PAUSED || State == PROGRAM_STATE.CHECK_LOADING))
+                State = State == PROGRAM_STATE.PAUSED ? PROGRAM_STATE.CHECK_LOADING : PROGRAM_STATE.PAUSED;
+            PauseSwitchAsked = false;
             if (State == PROGRAM_STATE.PAUSED)
                 return Status;
             foreach (IntPtr p in Views)
@@ -166,7 +187,10 @@ public static unsafe partial class Eng
             if (palette != RENDERING_GOAL.UNSPECIFIED && RequirePaletteComputing == RENDERING_GOAL.UNSPECIFIED && Dao.PaletteOf((int)palette).ColorMap.Count == 0)
                 RequirePaletteComputing = FalseColor(palette);
             if (Behavior == PROGRAM_BEHAVIOR.OFFLINE_BATCH && BatchStepOnce())
+            {
                 Status = IBENGINE_STATUS.STOPCALLED;
+                State = PROGRAM_STATE.NOT_RUNNING_STATE;
+            }
             return Status;
         }
     }
@@ -208,7 +232,7 @@ public static unsafe partial class Eng
 
     public static string NewExportDirectory()
     {
-        string root = ExportFilePath != "" ? ExportFilePath : Dao.Folder + "export";
+        string root = ExportFilePath != "" ? new Uri(new Uri(AppDomain.CurrentDomain.BaseDirectory), ExportFilePath).LocalPath : Dao.Folder + "export";
         string dir = Path.Combine(root, (ProjectName == "" ? "export" : ProjectName) + "-" + DateTime.Now.ToString("yyyyMMdd-HHmmss")).Replace('\\', '/') + "/";
         Directory.CreateDirectory(dir);
         TemporaryExportFilePath = dir;
@@ -229,11 +253,13 @@ public static unsafe partial class Eng
 
     public static string FileName(string name) { return string.Concat(name.Select(c => Path.GetInvalidFileNameChars().Contains(c) ? '_' : c)); }
 
-    // Default palettes (energy -> colour, blue to red) for luminance and illuminance.
+    // Default palettes (energy -> colour, blue to red): the palette of the goal asked for (RequirePaletteComputing), or
+    // luminance and illuminance when that goal has no palette of its own.
     public static void ComputePalettes()
     {
         float[][] colors = { new[] { 0f, 0f, 255f }, new[] { 0f, 255f, 255f }, new[] { 0f, 255f, 0f }, new[] { 255f, 255f, 0f }, new[] { 255f, 0f, 0f } };
-        foreach (int goal in new[] { (int)RENDERING_GOAL.LUMINANCE, (int)RENDERING_GOAL.ILLUMINANCE })
+        RENDERING_GOAL asked = PaletteGoal(RequirePaletteComputing);
+        foreach (int goal in asked != RENDERING_GOAL.UNSPECIFIED ? new[] { (int)asked } : new[] { (int)RENDERING_GOAL.LUMINANCE, (int)RENDERING_GOAL.ILLUMINANCE })
         {
             float max = goal == (int)RENDERING_GOAL.LUMINANCE ? 1000f : 2000f;
             lock (Dao.Palette)
@@ -249,6 +275,7 @@ public static unsafe partial class Eng
     public static DateTime Started = DateTime.Now, JobStarted = DateTime.Now;
     public static BATCHSTEP BatchStep;
     public static BATCHRENDER RenderStep;
+    public static double JobSeconds = 0.4;
     public static readonly SkyLightParameter* BatchSky = (SkyLightParameter*)Marshal.AllocHGlobal(192);
 
     private static string SavePath { get { return Dao.BatchPath + ".save"; } }
@@ -291,6 +318,12 @@ public static unsafe partial class Eng
             return false;
         if (Done < Jobs.Count)
         {
+            // Each job "renders" for JobSeconds, so the progress window can follow it.
+            if ((DateTime.Now - JobStarted).TotalSeconds < JobSeconds)
+            {
+                RenderStep = BATCHRENDER.RENDER;
+                return false;
+            }
             RenderStep = BATCHRENDER.EXPORT;
             Done++;
             Dao.Write(SavePath, new BatchSave { Done = Done });
@@ -309,16 +342,30 @@ public static unsafe partial class Eng
 
     private static void WriteBatchResults()
     {
-        string dir = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(Dao.BatchPath)), Path.GetFileNameWithoutExtension(Dao.BatchPath) + "-results").Replace('\\', '/') + "/";
-        Directory.CreateDirectory(dir);
+        string dir = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(Dao.BatchPath)), "CALROREXExport", Path.GetFileNameWithoutExtension(Dao.BatchPath) + "-results").Replace('\\', '/') + "/";
+        Directory.CreateDirectory(dir + "images/");
         TemporaryExportFilePath = dir;
         var rows = Jobs.Select(j => new { Sky = BatchSkies[j.Sky], j.View, Goal = (int)j.Goal, DGP = 0f, DGI = 0f, UGR = 0f, DGR = 0f, VCP = 0f, CGI = 0f, UGP = 0f, LVeil = 0f }).ToList();
         Dao.Write(dir + "results.json", new { Batch = Path.GetFileName(Dao.BatchPath), Project = Dao.ProjectPath, Results = rows });
-        foreach (var job in Jobs.Select(j => new { j.View, j.Goal }).Distinct())
-            BlankImage(dir + FileName(job.View + "-" + job.Goal) + ".png");
+        foreach (BatchJob job in Jobs)
+            BlankImage(dir + "images/" + BatchImageName(job) + ".png");
+    }
+
+    // <view>_<goal initial>_<month>-<day>-<hour>.<minute>_<sky flag>_<top of the goal's palette, 1000 without one>,
+    // e.g. test_L_11-12-11.30_-c_1000.000000 (the name the material preview reads).
+    private static string BatchImageName(BatchJob job)
+    {
+        SkyLightParameter s = Sky;
+        SkyStore.Parse(BatchSkies[job.Sky], &s);
+        string flag = s.SkyType == RADIANCE_SKYTYPE.CLEAR ? "+s" : s.SkyType == RADIANCE_SKYTYPE.OVERCAST ? "-c" : s.SkyType == RADIANCE_SKYTYPE.EPWORWEA ? "-W" : "";
+        float top;
+        lock (Dao.Palette)
+            top = Dao.Palette.PaletteDAO.EnergyPalettes.Where(p => p.Goal == (int)job.Goal).SelectMany(p => p.ColorMap).Select(c => c.Energy).DefaultIfEmpty(1000f).Max();
+        return FileName(string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}_{1}_{2}-{3}-{4}.{5:00}_{6}_{7:F6}", job.View, job.Goal.ToString()[0], s.Month, s.Day, s.Hour, s.Minute, flag, top));
     }
 
     public static float BatchOverall { get { return Jobs.Count == 0 ? 1f : (float)Done / Jobs.Count; } }
+    public static float JobPercent { get { return CurrentJob == null ? 1f : (float)Math.Min(1.0, (DateTime.Now - JobStarted).TotalSeconds / JobSeconds); } }
 
     public static int BatchLeft
     {
@@ -506,7 +553,7 @@ public static unsafe partial class Module1
     public static BATCHSTEP IBNATIVE_THREAD_BatchWorker_GetStep(BatchWorker* a0) { return Eng.BatchStep; }
     public static BATCHINIT IBNATIVE_THREAD_BatchWorker_GetInitStep(BatchWorker* a0) { return BATCHINIT.TOTAL; }
     public static BATCHRENDER IBNATIVE_THREAD_BatchWorker_GetRenderStep(BatchWorker* a0) { return Eng.RenderStep; }
-    public static float IBNATIVE_THREAD_BatchWorker_GetStepPercent(BatchWorker* a0) { return Eng.BatchStep == BATCHSTEP.NONE ? 1f : 0f; }
+    public static float IBNATIVE_THREAD_BatchWorker_GetStepPercent(BatchWorker* a0) { return Eng.BatchStep == BATCHSTEP.NONE ? 1f : Eng.JobPercent; }
     public static float IBNATIVE_THREAD_BatchWorker_GetOverallPercent(BatchWorker* a0) { return Eng.BatchOverall; }
     public static SkyLightParameter* IBNATIVE_THREAD_BatchWorker_GetSkyLight(BatchWorker* a0) { return Eng.CurrentJob == null ? null : Eng.BatchSky; }
 }

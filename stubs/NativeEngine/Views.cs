@@ -72,12 +72,15 @@ public static unsafe partial class Eng
         NextViewId = 0;
     }
 
-    // The camera as it was before a change goes on the undo stack.
+    // The camera as it was before a change goes on the undo stack. A drag on a view's slider (force rendering on, from
+    // mouse down to mouse up) is one change: only its first step is recorded.
+    public static bool DragSnapped;
     public static void Snap(BaseCamera* c)
     {
         ViewInfo info;
-        if (!Info.TryGetValue((IntPtr)c, out info))
+        if (!Info.TryGetValue((IntPtr)c, out info) || (ForceRendering && DragSnapped))
             return;
+        DragSnapped = ForceRendering;
         info.Undo.Push(*c);
         info.Redo.Clear();
         ((View*)c)->Changed = true;
@@ -274,7 +277,7 @@ public static unsafe partial class Eng
 
     public static void CreateSkybox(string path, string[] pictures)
     {
-        if (pictures.All(File.Exists))
+        if (pictures.All(p => File.Exists(Dao.Resolve(p))))
         {
             string[] sides = { "North", "South", "East", "West", "Top", "Down" };
             Dao.Write(path, new { SkyBox = sides.Select((s, i) => new { s, p = pictures[i] }).ToDictionary(x => x.s, x => x.p) });
@@ -310,7 +313,7 @@ public static unsafe partial class Eng
 public static unsafe partial class Module1
 {
     public static ViewManager* VIEW_MANAGER = (ViewManager*)Marshal.AllocHGlobal(1);
-    public static TechnicManager* TECHNIC_MANAGER = (TechnicManager*)AllocateRaw((ulong)sizeof(TechnicManager));
+    public static TechnicManager* TECHNIC_MANAGER = Eng.Technic((TechnicManager*)AllocateRaw((ulong)sizeof(TechnicManager)));
     public static ProbeManager* VIEWMGR = ProbeManagerCtor((ProbeManager*)AllocateRaw(144));
     public static int ProbeManagerUseCount;
     public static float ProbeSize = 0.1f;
@@ -334,9 +337,10 @@ public static unsafe partial class Module1
     public static RENDERING_TONEMAPPING View_GetToneMapping(View* a0) { return a0->ToneMapping; }
     public static string View_GetDefaultViewName(View* a0) { lock (Eng.Lock) return Eng.Info[(IntPtr)a0].Name; }
     public static void View_SetUIViewName(View* a0, string a1) { lock (Eng.Lock) Eng.Info[(IntPtr)a0].UIName = a1; }
-    public static void View_UpdateCameraFovX(View* a0, float a1) { lock (Eng.Lock) { Eng.Snap(&a0->Camera); a0->Camera.FovX = a1; } }
-    public static void View_UpdateCameraFovY(View* a0, float a1) { lock (Eng.Lock) { Eng.Snap(&a0->Camera); a0->Camera.FovY = a1; } }
-    public static void UpdateFromCompassDirection(View* a0, float a1) { lock (Eng.Lock) { Eng.Snap(&a0->Camera); a0->Camera.Compass = a1; } }
+    // The views send these on every loop while a slider is held: only a new value is a camera change.
+    public static void View_UpdateCameraFovX(View* a0, float a1) { lock (Eng.Lock) if (a0->Camera.FovX != a1) { Eng.Snap(&a0->Camera); a0->Camera.FovX = a1; } }
+    public static void View_UpdateCameraFovY(View* a0, float a1) { lock (Eng.Lock) if (a0->Camera.FovY != a1) { Eng.Snap(&a0->Camera); a0->Camera.FovY = a1; } }
+    public static void UpdateFromCompassDirection(View* a0, float a1) { lock (Eng.Lock) if (a0->Camera.Compass != a1) { Eng.Snap(&a0->Camera); a0->Camera.Compass = a1; } }
     public static bool ViewIsRendering(View* a0) { return Eng.State == PROGRAM_STATE.CHECK_LOADING; }
     public static EXPOSITION_STATUS GetExpositionMode(View* a0) { return a0->Exposure; }
     public static void SetExpositionMode(View* a0, EXPOSITION_STATUS a1) { a0->Exposure = a1; }
@@ -423,12 +427,8 @@ public static unsafe partial class Module1
     public static void IBNATIVE_THREAD_ExternalInput_BG_PushAddProbe(ExternalInput* a0, int a1, int a2) { lock (Eng.Lock) Eng.AddProbesAtTarget(); }
     public static void IBNATIVE_THREAD_ExternalInput_BG_PushExpositionProbe(ExternalInput* a0, int a1, int a2) { Eng.Push(v => { if (v != null) v->Exposition.Base.Position = v->Camera.Target; }); }
     public static void IBNATIVE_THREAD_ExternalInput_BG_PushSwitchColorMode(ExternalInput* a0) { Eng.Push(Eng.SwitchColorMode); }
-    public static void IBNATIVE_THREAD_ExternalInput_BG_PushSwitchPauseRendering(ExternalInput* a0)
-    {
-        lock (Eng.Lock)
-            if (Eng.State == PROGRAM_STATE.PAUSED || Eng.State == PROGRAM_STATE.CHECK_LOADING)
-                Eng.State = Eng.State == PROGRAM_STATE.PAUSED ? PROGRAM_STATE.CHECK_LOADING : PROGRAM_STATE.PAUSED;
-    }
+    // Taken by the next engine loop (Eng.LoopOnce), so the views updated after that loop show the new state.
+    public static void IBNATIVE_THREAD_ExternalInput_BG_PushSwitchPauseRendering(ExternalInput* a0) { lock (Eng.Lock) Eng.PauseSwitchAsked = !Eng.PauseSwitchAsked; }
     public static void IBNATIVE_THREAD_ExternalInput_BG_PushSwitchShowProbe(ExternalInput* a0) { Eng.Push(v => { if (v != null) v->ProbeVisible = !v->ProbeVisible; }); }
     public static void IBNATIVE_THREAD_ExternalInput_BG_PushSwitchProbeAssignTech(ExternalInput* a0, PROBE_GENERATION_TECH a1, PROBE_GENERATION_GRID a2, PROBE_DIR a3, float a4)
     {
@@ -494,7 +494,7 @@ public static unsafe partial class Module1
         hardware.PalettePath = Dao.Relative(palette);
         DAOSerializer_SaveData(null);
     }
-    public static void IBNATIVE_THREAD_ExternalInput_BG_PushSwitchForceRendering(ExternalInput* a0, bool a1) { Eng.ForceRendering = a1; }
+    public static void IBNATIVE_THREAD_ExternalInput_BG_PushSwitchForceRendering(ExternalInput* a0, bool a1) { lock (Eng.Lock) { Eng.ForceRendering = a1; Eng.DragSnapped = false; } }
     public static void IBNATIVE_THREAD_ExternalInput_BG_PushSetRenderingView(ExternalInput* a0, int a1, int a2, int a3) { }
     public static void IBNATIVE_THREAD_ExternalInput_BG_PushReplaceRenderingViews(ExternalInput* a0) { }
     public static void IBNATIVE_THREAD_ExternalInput_BG_PushAutoComputeEnergyPalette(ExternalInput* a0) { Eng.ComputePalettes(); Eng.Raise(EVENT.PALETTE_UPDATE); }
@@ -504,7 +504,7 @@ public static unsafe partial class Module1
     public static void IBNATIVE_THREAD_ExternalInput_BG_PushSwitchDenoizerComputing(ExternalInput* a0) { Eng.Push(v => { if (v != null) v->Denoizer = !v->Denoizer; }); }
     public static void IBNATIVE_THREAD_ExternalInput_BG_PushChangeCameraType(ExternalInput* a0, CAMERA_TYPE a1) { Eng.Push(v => { if (v != null) { Eng.Snap(&v->Camera); v->Camera.Type = a1; } }); }
     public static void IBNATIVE_THREAD_ExternalInput_BG_PushMouseMove(ExternalInput* a0, int a1, int a2) { }
-    public static void IBNATIVE_THREAD_ExternalInput_BG_PushSwitchMoveTech(ExternalInput* a0) { }
+    public static void IBNATIVE_THREAD_ExternalInput_BG_PushSwitchMoveTech(ExternalInput* a0) { TECHNIC_MANAGER->FastRendering = TECHNIC_MANAGER->FastRendering == FAST_RENDERING_TYPE.CPU ? FAST_RENDERING_TYPE.GPU : FAST_RENDERING_TYPE.CPU; }
     public static void IBNATIVE_THREAD_ExternalInput_BG_PushSwitchDenoizeTech(ExternalInput* a0) { TECHNIC_MANAGER->Denoizing = TECHNIC_MANAGER->Denoizing == DENOIZING_TYPE.CPU ? DENOIZING_TYPE.GPU : DENOIZING_TYPE.CPU; }
     public static void IBNATIVE_THREAD_ExternalInput_BG_PushAskIndicatorComputation(ExternalInput* a0) { lock (Eng.Lock) foreach (IntPtr p in Eng.Views) ((View*)p)->IndicatorComputed = true; }
     public static void IBNATIVE_THREAD_ExternalInput_BG_PushLockCamera(ExternalInput* a0, bool a1) { Eng.CameraLocked = a1; }

@@ -116,16 +116,26 @@ namespace LanteVia.Tests
         {
             private readonly System.Windows.Forms.Timer _timer;
             public readonly List<string> Seen = new List<string>();
+            private readonly HashSet<Form> _fileDialogs = new HashSet<Form>();
 
-            public DialogAnswerer(DialogResult answer)
+            /// <param name="filePath">if given, a file dialog (a managed window under Mono) is answered by choosing this path</param>
+            public DialogAnswerer(DialogResult answer, string filePath = null)
             {
                 _timer = Ui(() => new System.Windows.Forms.Timer { Interval = 100 });
                 _timer.Tick += (s, e) =>
                 {
                     foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                     {
+                        if (filePath != null && form.GetType().FullName.Contains("CommonDialog"))
+                        {
+                            if (!_fileDialogs.Add(form))
+                                continue;
+                            form.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = filePath;
+                            form.BeginInvoke((Action)((Button)form.AcceptButton).PerformClick); // may open a question of its own
+                            continue;
+                        }
                         lock (Seen)
-                            Seen.Add(form.Text + "|" + string.Join("|", Texts(form)));
+                            Seen.Add(form.Text + "|" + string.Join("|", Texts(form)) + "|" + form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(form)); // a MessageBox's text (Mono)
                         form.DialogResult = answer;
                     }
                 };
@@ -160,7 +170,7 @@ namespace LanteVia.Tests
     {
         public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> testCollections)
         {
-            return testCollections.OrderBy(c => c.DisplayName.Contains("Quit") ? 1 : 0);
+            return testCollections.OrderBy(c => c.DisplayName.Contains("Quit") ? 2 : c.DisplayName == "Start" ? 0 : 1);
         }
     }
 }

@@ -77,7 +77,7 @@ namespace LanteVia.Tools
             _picNameTLD = "test_L_11-12-11.30_-c_1000.000000.png";
             // Directories must exist before files are copied into them.
             InitDirectory();
-            PathTools.CopyFiles(_materialsPath, _outPath + _materialsPath);
+            PathTools.CopyFiles(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, _materialsPath), _outPath + _materialsPath);
             PrepareData();
         }
 
@@ -100,8 +100,8 @@ namespace LanteVia.Tools
             // Runs while _spherePath is still relative, so both the relative and the output-rooted
             // temp folders get cleaned.
             CleanSphereFolders();
-            PathTools.CopyFolder(_materialsPath, _outPath + _materialsPath);
-            PathTools.CopyFolder(_spherePath, _outPath + _spherePath);
+            PathTools.CopyFolder(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, _materialsPath), _outPath + _materialsPath);
+            PathTools.CopyFolder(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, _spherePath), _outPath + _spherePath);
             // After this step the paths are absolute under the output root; calling PrepareData
             // again would prefix the root twice, which is why Initialize first resets them to
             // relative values.

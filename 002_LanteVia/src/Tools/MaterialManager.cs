@@ -423,7 +423,7 @@ namespace LanteVia.Tools
             // The batch file is expected inside the sphere folder; the method blocks until the
             // launcher exits, and its exit code is not acted on.
             startInfosTld.Arguments = "-b \"" + _materialFileManager.SpherePath + "/batch.dlsb\"";
-            startInfosTld.FileName = "CLauncher.exe";
+            startInfosTld.FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CLauncher.exe");
             startInfosTld.WindowStyle = ProcessWindowStyle.Hidden;
             startInfosTld.CreateNoWindow = true;
 

@@ -8,15 +8,28 @@ using System.Windows.Forms;
 namespace LanteVia.Tools.Generic
 {
     /// <summary>
+    /// The message of a PopUp: a LinkLabel where an area that starts before the text (a caller that found no
+    /// "http" in it) leaves the message without a link.
+    /// </summary>
+    public class PopUpLabel : LinkLabel
+    {
+        public new LinkArea LinkArea
+        {
+            get { return base.LinkArea; }
+            set { base.LinkArea = value.Start < 0 ? new LinkArea(0, 0) : value; }
+        }
+    }
+
+    /// <summary>
     /// Modal message box with one OK button. The message is a LinkLabel with no link until a
     /// caller sets LinkArea; clicking a link opens the linked text.
     /// </summary>
     public class PopUp : Form
     {
-        private LinkLabel _label;
+        private PopUpLabel _label;
         private Button _okButton;
 
-        public LinkLabel Label { get { return _label; } }
+        public PopUpLabel Label { get { return _label; } }
         public Button OkButton { get { return _okButton; } }
 
         public PopUp()
@@ -38,7 +51,7 @@ namespace LanteVia.Tools.Generic
 
         private void InitializeComponent()
         {
-            _label = new LinkLabel();
+            _label = new PopUpLabel();
             _okButton = new Button();
             SuspendLayout();
             // 

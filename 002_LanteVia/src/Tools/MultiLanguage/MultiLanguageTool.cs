@@ -237,7 +237,9 @@ namespace LanteVia.Tools.MultiLanguage
 
                 // culture must be a valid .NET culture name, or CultureInfo throws before anything
                 // is saved.
-                CultureInfo cultureInfo = new CultureInfo(culture);
+                CultureInfo cultureInfo;
+                try { cultureInfo = new CultureInfo(culture); }
+                catch (CultureNotFoundException) { cultureInfo = new CultureInfo(culture.Split('-')[0]); } // Mono has no "en-EN": its language alone
                 System.Threading.Thread.CurrentThread.CurrentCulture = cultureInfo;
                 System.Threading.Thread.CurrentThread.CurrentUICulture = cultureInfo;
 

@@ -21,6 +21,7 @@ namespace LanteVia.Vue.Main
         private string _meteoFileName;
         private M_PERIOD_TYPE _lastSelectedPeriodType;
         private IBSkyLightParameter _skySample;              //Store informations to search for specific line in sky grid
+        private bool _skyCellUpdating;                       //Set while GenSkyCellModified writes the sky grid's cells itself
 
         public string MeteoFileName
         {
@@ -1062,8 +1063,10 @@ namespace LanteVia.Vue.Main
         ///</summary> 
         private void GenSkyCellModified(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && !_skyCellUpdating)
             {
+                _skyCellUpdating = true;
+                try {
                 DataGridViewRow row = _genSkyDataGridView.Rows[e.RowIndex];
                 DataGridViewTextBoxCell cellMonth = row.Cells[0] as DataGridViewTextBoxCell;
                 DataGridViewTextBoxCell cellDay = row.Cells[1] as DataGridViewTextBoxCell;
@@ -1081,8 +1084,8 @@ namespace LanteVia.Vue.Main
 
                     // For a date or time column, the edit is applied to the parsed sky and the sky
                     // string is rebuilt and checked. If the value does not parse or is rejected,
-                    // the cell reverts to the previous value. Because writing a cell fires this
-                    // handler again, each write re-enters it for that column.
+                    // the cell reverts to the previous value. Writing a cell fires this handler
+                    // again; _skyCellUpdating makes those nested calls return at once.
                     if (e.ColumnIndex == 0)
                     {
                         int originalValue = skyLine.Month;
@@ -1204,6 +1207,7 @@ namespace LanteVia.Vue.Main
                         }
                     }
                 }
+                } finally { _skyCellUpdating = false; }
             }
 
         }

@@ -66,6 +66,7 @@ namespace LanteVia.Vue.Main
         private RichTextBox         _infoTextBox;
         private ToolStripMenuItem   switchRenderingWindowsDecoratorToolStripMenuItem;
         private ToolStripMenuItem   resetViewPositionToolStripMenuItem;
+        private ToolStripMenuItem   _addViewToolStripMenuItem;
         private ToolStripMenuItem   saveToolStripMenuItem;
         private ToolStripMenuItem   saveAsToolStripMenuItem;
         private ToolStripMenuItem   shortcutsToolStripMenuItem;
@@ -77,6 +78,7 @@ namespace LanteVia.Vue.Main
         private ToolStripSeparator  toolStripSeparator4;
         private ToolStripMenuItem   _projectOptionToolStripMenuItem;
         private ToolStripMenuItem   _indicatorToolStripMenuItem;
+        private ToolStripMenuItem   _materialToolStripMenuItem;
         private ToolStripMenuItem   _recentProjectFileToolStripMenuItem;
         private ToolStripSeparator  toolStripSeparator3;
         private ToolStripMenuItem   _failsafetoolStripMenuItem;
@@ -1076,6 +1078,8 @@ namespace LanteVia.Vue.Main
                 try
                 {
                     Data.BaseDataRepresentation.SetEngineBehavior(M_PROGRAM_BEHAVIOR.BATCH);
+                    // An end left by a batch nobody waited for (-b) must not end this batch's wait.
+                    Data.BatchStep = BATCHSTEP.BATCHSTEP_NONE;
                     LaunchEngine();
                     Data.LoadingForm.StartLoadingJob();
                     Data.LoadingForm.Visible = false;
@@ -1300,10 +1304,12 @@ namespace LanteVia.Vue.Main
             _probeToolStripMenuItem                           = new ToolStripMenuItem();
             _paletteToolStripMenuItem                         = new ToolStripMenuItem();
             _indicatorToolStripMenuItem                       = new ToolStripMenuItem();
+            _materialToolStripMenuItem                        = new ToolStripMenuItem();
             toolStripSeparator1                               = new ToolStripSeparator();
             switchRenderingWindowsDecoratorToolStripMenuItem  = new ToolStripMenuItem();
             toolStripSeparator2                               = new ToolStripSeparator();
             resetViewPositionToolStripMenuItem                = new ToolStripMenuItem();
+            _addViewToolStripMenuItem                         = new ToolStripMenuItem();
             shortcutsToolStripMenuItem                        = new ToolStripMenuItem();
             _failsafetoolStripMenuItem                        = new ToolStripMenuItem();
             helpToolStripMenuItem                             = new ToolStripMenuItem();
@@ -1490,10 +1496,12 @@ namespace LanteVia.Vue.Main
                 _probeToolStripMenuItem,
                 _paletteToolStripMenuItem,
                 _indicatorToolStripMenuItem,
+                _materialToolStripMenuItem,
                 toolStripSeparator1,
                 switchRenderingWindowsDecoratorToolStripMenuItem,
                 toolStripSeparator2,
-                resetViewPositionToolStripMenuItem
+                resetViewPositionToolStripMenuItem,
+                _addViewToolStripMenuItem
             });
             _windowToolStripMenuItem.Enabled = false;
             _windowToolStripMenuItem.Name    = "_windowToolStripMenuItem";
@@ -1522,6 +1530,13 @@ namespace LanteVia.Vue.Main
             _indicatorToolStripMenuItem.Text   = "Indicators";
             _indicatorToolStripMenuItem.Click += IndicatorToolStripMenuItemClick;
 
+            // _materialToolStripMenuItem
+            _materialToolStripMenuItem.Name   = "_materialToolStripMenuItem";
+            _materialToolStripMenuItem.Size   = new System.Drawing.Size(292, 22);
+            _materialToolStripMenuItem.Tag    = "TL_Material";
+            _materialToolStripMenuItem.Text   = "Material";
+            _materialToolStripMenuItem.Click += _materialToolStripMenuItem_Click;
+
             // toolStripSeparator1
             toolStripSeparator1.Name = "toolStripSeparator1";
             toolStripSeparator1.Size = new System.Drawing.Size(289, 6);
@@ -1543,6 +1558,13 @@ namespace LanteVia.Vue.Main
             resetViewPositionToolStripMenuItem.Tag    = "TL_Reorganise_Windows";
             resetViewPositionToolStripMenuItem.Text   = "Reorganise Windows";
             resetViewPositionToolStripMenuItem.Click += ResetViewPositionToolStripMenuItem_Click;
+
+            // _addViewToolStripMenuItem
+            _addViewToolStripMenuItem.Name   = "_addViewToolStripMenuItem";
+            _addViewToolStripMenuItem.Size   = new System.Drawing.Size(292, 22);
+            _addViewToolStripMenuItem.Tag    = "TL_Add_View";
+            _addViewToolStripMenuItem.Text   = "Add View";
+            _addViewToolStripMenuItem.Click += AddViewToolStripMenuItemClick;
 
             // shortcutsToolStripMenuItem
             shortcutsToolStripMenuItem.Name   = "shortcutsToolStripMenuItem";

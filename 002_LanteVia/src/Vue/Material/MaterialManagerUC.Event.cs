@@ -282,11 +282,11 @@ namespace LanteVia.Vue.Material
             // rebuilt. This relies on the ordering staying the same after the rename.
             TreeNode parentMatLibTN = selectedNode.Parent;
             int indexMatNode = selectedNode.Index;
+            int indexLib = parentMatLibTN != null ? parentMatLibTN.Index : -1; // read before the reload detaches it
             _materialTreeUC.LoadMaterialTree();
 
             if (parentMatLibTN != null)
             {
-                int indexLib = parentMatLibTN.Index;
                 selectedNode = _materialTreeUC.MaterialTree.Nodes[indexLib].Nodes[indexMatNode];
             }
             else

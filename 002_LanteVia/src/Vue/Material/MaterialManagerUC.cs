@@ -179,10 +179,10 @@ namespace LanteVia.Vue.Material
                                 TreeNode selectedMaterialNode = _materialTreeUC.MaterialTree.SelectedNode;
                                 TreeNode parentMatLibTN = selectedMaterialNode.Parent;
                                 int indexMatNode = selectedMaterialNode.Index;
+                                int indexLib = parentMatLibTN != null ? parentMatLibTN.Index : -1; // read before the reload detaches it
                                 _materialTreeUC.LoadMaterialTree();
                                 if (parentMatLibTN != null)
                                 {
-                                    int indexLib = parentMatLibTN.Index;
                                     selectedMaterialNode = _materialTreeUC.MaterialTree.Nodes[indexLib].Nodes[indexMatNode];
                                 }
                                 else

@@ -2,7 +2,9 @@ using IBRenderLib;
 using LanteVia.Properties;
 using LanteVia.Tools;
 using LanteVia.Tools.MultiLanguage;
+using LanteVia.EngineWrapper;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
@@ -28,6 +30,8 @@ namespace LanteVia.Vue.ProbeView
         private DataGridViewTextBoxColumn _luminanceStabilityColumn;
         private DataGridViewTextBoxColumn _illuminanceColumn;
         private DataGridViewTextBoxColumn _illuminanceStabilityColumn;
+        private DataGridViewCheckBoxColumn _blinkColumn;
+        private DataGridViewCheckBoxColumn _visibleColumn;
 
         public DataGridView View
         {
@@ -47,6 +51,8 @@ namespace LanteVia.Vue.ProbeView
                 _luminanceStabilityColumn.Tag = Resources.TL_LuminanceStability;
                 _illuminanceColumn.Tag = Resources.TL_Illuminance;
                 _illuminanceStabilityColumn.Tag = Resources.TL_IlluminanceStability;
+                _blinkColumn.Tag = Resources.TL_DoBlink;
+                _visibleColumn.Tag = Resources.TL_Visible;
             }
         }
 
@@ -106,6 +112,8 @@ namespace LanteVia.Vue.ProbeView
                 row.Cells[_luminanceStabilityColumn.Index].Value = probe.GetLuminanceStability().ToString("0.000");
                 row.Cells[_illuminanceColumn.Index].Value = probe.GetIlluminance().ToString("0.000");
                 row.Cells[_illuminanceStabilityColumn.Index].Value = probe.GetIlluminanceStability().ToString("0.000");
+                row.Cells[_blinkColumn.Index].Value = probe.IsBlinking();
+                row.Cells[_visibleColumn.Index].Value = probe.IsVisible();
             }
         }
 
@@ -117,6 +125,29 @@ namespace LanteVia.Vue.ProbeView
         private static int ToByte(float channel)
         {
             return Math.Max(0, Math.Min(255, (int)(channel * 255f)));
+        }
+
+        /// <summary>
+        /// A click on a blink or visible box switches it for the clicked probe and every selected
+        /// one; the boxes show the engine's state at the next refresh.
+        /// </summary>
+        private void ViewCellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && (e.ColumnIndex == _blinkColumn.Index || e.ColumnIndex == _visibleColumn.Index))
+            {
+                bool value = !(_view.Rows[e.RowIndex].Cells[e.ColumnIndex].Value as bool? ?? false);
+                List<int> probeIndexList = new List<int> { (int)_view.Rows[e.RowIndex].Tag };
+                foreach (DataGridViewRow row in _view.SelectedRows)
+                {
+                    if (!probeIndexList.Contains((int)row.Tag))
+                        probeIndexList.Add((int)row.Tag);
+                }
+
+                if (e.ColumnIndex == _blinkColumn.Index)
+                    InputWrapper.GetInstance().PushSwitchProbeBlink(probeIndexList, value);
+                else
+                    InputWrapper.GetInstance().PushSwitchProbeVisibility(probeIndexList, value);
+            }
         }
 
         /// <summary>
@@ -162,6 +193,8 @@ namespace LanteVia.Vue.ProbeView
             this._luminanceStabilityColumn = new DataGridViewTextBoxColumn();
             this._illuminanceColumn = new DataGridViewTextBoxColumn();
             this._illuminanceStabilityColumn = new DataGridViewTextBoxColumn();
+            this._blinkColumn = new DataGridViewCheckBoxColumn();
+            this._visibleColumn = new DataGridViewCheckBoxColumn();
             ((ISupportInitialize)(this._view)).BeginInit();
             this.SuspendLayout();
             // 
@@ -177,7 +210,9 @@ namespace LanteVia.Vue.ProbeView
             this._luminanceColumn,
             this._luminanceStabilityColumn,
             this._illuminanceColumn,
-            this._illuminanceStabilityColumn});
+            this._illuminanceStabilityColumn,
+            this._blinkColumn,
+            this._visibleColumn});
             this._view.Dock = DockStyle.Fill;
             this._view.Location = new Point(0, 0);
             this._view.MultiSelect = true;
@@ -188,6 +223,7 @@ namespace LanteVia.Vue.ProbeView
             this._view.Size = new Size(1067, 232);
             this._view.TabIndex = 0;
             this._view.CellClick += new DataGridViewCellEventHandler(this.ViewCellClick);
+            this._view.CellContentClick += new DataGridViewCellEventHandler(this.ViewCellContentClick);
             // 
             // _nameColumn
             // 
@@ -230,6 +266,18 @@ namespace LanteVia.Vue.ProbeView
             this._illuminanceStabilityColumn.HeaderText = "Illuminance stability";
             this._illuminanceStabilityColumn.Name = "_illuminanceStabilityColumn";
             this._illuminanceStabilityColumn.Width = 140;
+            // 
+            // _blinkColumn
+            // 
+            this._blinkColumn.HeaderText = "Do blinking";
+            this._blinkColumn.Name = "_blinkColumn";
+            this._blinkColumn.Width = 80;
+            // 
+            // _visibleColumn
+            // 
+            this._visibleColumn.HeaderText = "Visible";
+            this._visibleColumn.Name = "_visibleColumn";
+            this._visibleColumn.Width = 60;
             // 
             // ProbeDataGridViewUC
             // 

@@ -578,7 +578,7 @@ namespace LanteVia.Vue.ProbeView
         /// </summary>
         private void ComputePalette(M_RENDERING_GOAL goal)
         {
-            Data.PaletteForm.Show();
+            Data.ShowPaletteForm();
             Data.PaletteForm.ComputePalette(goal);
         }
 
@@ -678,6 +678,8 @@ namespace LanteVia.Vue.ProbeView
             this._probeSizeNumericUpDown.Name = "_probeSizeNumericUpDown";
             this._probeSizeNumericUpDown.Size = new System.Drawing.Size(113, 22);
             this._probeSizeNumericUpDown.TabIndex = 17;
+            this._probeSizeNumericUpDown.TextChanged += new System.EventHandler(this.ProbeChangeSizeApplyConfiguration);
+            this._probeSizeNumericUpDown.Leave += new System.EventHandler(this.ProbeChangeSize);
             // 
             // _shrinkProbeButton
             // 

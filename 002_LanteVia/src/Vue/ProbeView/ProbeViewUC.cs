@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace LanteVia.Vue.ProbeView
 {
     /// <summary>
-    /// Content of the probe window: the probe tool bar above the probe grid. The window sets the
-    /// grid height when it is resized.
+    /// Content of the probe window: the probe tool bar docked on top, the probe grid filling the
+    /// rest.
     /// </summary>
     public class ProbeViewUC : UserControl, IDLSUserControlFunc
     {
@@ -53,7 +53,7 @@ namespace LanteVia.Vue.ProbeView
             // 
             // _probeToolBar
             // 
-            this._probeToolBar.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this._probeToolBar.Dock = DockStyle.Top;
             this._probeToolBar.Location = new System.Drawing.Point(0, 0);
             this._probeToolBar.Name = "_probeToolBar";
             this._probeToolBar.Size = new System.Drawing.Size(1067, 24);
@@ -61,7 +61,7 @@ namespace LanteVia.Vue.ProbeView
             // 
             // _probeDataGridView
             // 
-            this._probeDataGridView.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this._probeDataGridView.Dock = DockStyle.Fill;
             this._probeDataGridView.Location = new System.Drawing.Point(0, 24);
             this._probeDataGridView.Name = "_probeDataGridView";
             this._probeDataGridView.Size = new System.Drawing.Size(1067, 232);
@@ -71,8 +71,8 @@ namespace LanteVia.Vue.ProbeView
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.Controls.Add(this._probeToolBar);
             this.Controls.Add(this._probeDataGridView);
+            this.Controls.Add(this._probeToolBar);
             this.Name = "ProbeViewUC";
             this.Size = new System.Drawing.Size(1067, 256);
             this.ResumeLayout(false);

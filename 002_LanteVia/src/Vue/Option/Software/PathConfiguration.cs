@@ -175,6 +175,7 @@ namespace LanteVia.Vue.Option.Software
 			this._dataFileDirectoryLabel.TabIndex = 4;
 			this._dataFileDirectoryLabel.Tag = "TL_Data_File_Directory_dotdot";
 			this._dataFileDirectoryLabel.Text = "Data File Directory:";
+			this._dataFileDirectoryLabel.Click += new System.EventHandler(this.DataFileDirectoryButton_Click);
 			this._exportDirectoryTextBox.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
 			this._exportDirectoryTextBox.Enabled = false;
 			this._exportDirectoryTextBox.Location = new System.Drawing.Point(216, 65);
@@ -189,6 +190,7 @@ namespace LanteVia.Vue.Option.Software
 			this._exportDirectoryLabel.TabIndex = 7;
 			this._exportDirectoryLabel.Tag = "TL_Results_Directory_dotdot";
 			this._exportDirectoryLabel.Text = "Results Directory:";
+			this._exportDirectoryLabel.Click += new System.EventHandler(this.ExportDirectoryButton_Click);
 			this._executableOpenFolder.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
 			this._executableOpenFolder.BackgroundImage = LanteVia.Properties.Resources.OpenFolder;
 			this._executableOpenFolder.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;

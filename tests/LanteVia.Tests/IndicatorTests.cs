@@ -15,13 +15,25 @@ namespace LanteVia.Tests
     [Collection("Program")]
     public class IndicatorTests
     {
-        // The example project (Entrance: perspective, Desk: fisheye) in a fresh folder, opened as the user opens it.
+        // Two views (Entrance: perspective, luminance; Desk: fisheye, illuminance), Munich sky, and the palette file named.
+        private static string ProjectJson(string palettePath)
+        {
+            Func<string, int, int, string> view = (name, goal, camera) => "{ \"Name\": \"" + name + "\", \"Goal\": " + goal + ", \"CameraType\": " + camera
+                + ", \"ToneMapping\": 3, \"Exposure\": 0, \"Position\": { \"x\": 0, \"y\": -5, \"z\": 1.6 }, \"Target\": { \"x\": 0, \"y\": 0, \"z\": 1.6 },"
+                + " \"Up\": { \"x\": 0, \"y\": 0, \"z\": 1 }, \"FovX\": 60, \"FovY\": 45, \"Compass\": 0 }";
+            string views = view("Entrance", 1, 0) + ", " + view("Desk", 2, 2);
+            return "{ \"GlobalDAO\": { \"SceneDAO\": { \"SKPProjectName\": \"Example\", \"ModelPath\": \"model/scene.rif\", \"SkyBoxPath\": \"\","
+                + " \"Sky\": \"gensky 6 21 12 +s -a 48.14 -o -11.58 -m -15\", \"Views\": [ " + views + " ], \"SavedViews\": [ " + views + " ], \"Probes\": [] },"
+                + " \"WindowDAO\": { \"Width\": 640, \"Height\": 480, \"ColorResolution\": 4 }, \"HardwareDAO\": { \"PalettePath\": \"" + palettePath + "\" } } }";
+        }
+
+        // The project in a fresh folder, opened as the user opens it.
         private static string OpenProject()
         {
             string folder = Path.Combine(Path.GetTempPath(), "lv-indicator-" + Path.GetRandomFileName());
             Directory.CreateDirectory(folder);
             string project = Path.Combine(folder, "p.dlsp");
-            File.Copy("/work/coord/project-example.dlsp", project);
+            File.WriteAllText(project, ProjectJson(""));
             Load(project);
             return project;
         }
@@ -29,8 +41,11 @@ namespace LanteVia.Tests
         private static void Load(string project)
         {
             Start();
-            UiLater(() => Data.MainForm.TryLoadDlsp(project));
-            Assert.True(WaitFor(() => Data.RenderingViewFormList.Count == 2 && Data.RenderingViewFormList.All(f => f.Visible)));
+            using (new DialogAnswerer(DialogResult.Yes))   // "close the last view?" when the project open before had one view
+            {
+                UiLater(() => Data.MainForm.TryLoadDlsp(project));
+                Assert.True(WaitFor(() => Data.RenderingViewFormList.Count == 2 && Data.RenderingViewFormList.All(f => f.Visible)));
+            }
         }
 
         private static T Find<T>(Control parent, string name) where T : Control { return Ui(() => (T)parent.Controls.Find(name, true)[0]); }

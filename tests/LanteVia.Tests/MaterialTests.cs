@@ -110,6 +110,7 @@ namespace LanteVia.Tests
         {
             private readonly Timer _timer;
             private readonly Queue<string> _names;
+            private readonly HashSet<Form> _answered = new HashSet<Form>();
             public readonly List<string> Seen = new List<string>();
 
             public Answerer(params string[] names)
@@ -118,8 +119,12 @@ namespace LanteVia.Tests
                 _timer = Ui(() => new Timer { Interval = 100 });
                 _timer.Tick += (s, e) =>
                 {
-                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToList())
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                     {
+                        // Once per showing (a prompt is shown again after a refused name).
+                        if (!_answered.Add(form))
+                            continue;
+                        form.VisibleChanged += (o, a) => { if (!form.Visible) _answered.Remove(form); };
                         var prompt = form as TextBoxPopUp;
                         string name = prompt != null && _names.Count > 0 ? _names.Dequeue() : null;
                         lock (Seen) Seen.Add(form.Text + "|" + string.Join("|", form.Controls.Cast<Control>().Select(c => c.Text)));
@@ -170,9 +175,10 @@ namespace LanteVia.Tests
                 Select(tree, lib);
                 Click(uc, "_addButton");
                 Assert.Equal("void plastic red\n0\n0\n5 0.4 0.4 0.4 0 0\n", Json()[lib].MaterialDict["red"].Value);
+                Select(tree, lib);
                 Click(uc, "_addButton");
                 Assert.Equal(1, answers.Count("Material name already exist"));
-                Assert.Equal(6, answers.Count("Please name your new material"));
+                Assert.Equal(4, answers.Count("Please name your new material|"));
                 Assert.Single(Json()[lib].MaterialDict);
                 // Rename the library, copy its material (preview included), delete the copy, then the library.
                 Select(tree, lib);
@@ -228,6 +234,11 @@ namespace LanteVia.Tests
                 Assert.Equal("void plastic paint\n0\n0\n5 0.3 0.3 0.3 0 0\n", Ui(() => text.Text));
                 Click(uc, "_applyModificationButton");
                 Assert.True(WaitFor(() => Json()[lib].MaterialDict["paint"].Value.Contains("5 0.3 0.3 0.3 0 0"), 30000));
+                // The type: transparent (glass) keeps the colour and gives the transmittance.
+                Ui(() => Find<ComboBox>(basic, "_materialTypeComboBox").SelectedIndex = 1);
+                Assert.Equal("void glass paint\n0\n0\n3 0.3 0.3 0.3\n", Ui(() => text.Text));
+                Assert.Equal(0.275, (double)Ui(() => Find<NumericUpDown>(basic, "_transmittanceFactNUD").Value), 3);
+                Assert.False(Ui(() => Find<NumericUpDown>(basic, "_reflectanceFactNUD").Enabled));
                 // Advanced tab: a definition is checked before it is kept.
                 foreach (var wrong in new[] { "void plastic paint\n0\n0\n5 0.3 0.3 0.3\n", "void wood paint\n0\n0\n5 0.3 0.3 0.3 0 0\n", "void plastic other\n0\n0\n5 0.3 0.3 0.3 0 0\n" })
                 {

@@ -20,10 +20,8 @@ namespace LanteVia.Tests
         // The example project opened in a fresh folder, then Windows > Probe; returns the folder.
         private static string OpenProbeWindow()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "lv-probe-" + Path.GetRandomFileName());
-            Directory.CreateDirectory(folder);
-            string project = Path.Combine(folder, "p.dlsp");
-            File.Copy("/work/coord/project-example.dlsp", project);
+            string project = OpenProjectTests.WriteProject("Probes", "gensky 6 21 12 +s -a 48.14 -o -11.58 -m -15", "Entrance", "Desk");
+            string folder = Path.GetDirectoryName(project);
             Start();
             using (new DialogAnswerer(DialogResult.Yes))
             {

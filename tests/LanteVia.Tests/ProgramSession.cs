@@ -41,6 +41,7 @@ namespace LanteVia.Tests
                         Data.Initialize(MODE.GUI);
                         var simulator = new DLightSimulator(new string[0]);
                         simulator.Shown += (s, e) => { _simulator = simulator; ready.Set(); };
+                        CloseForgottenDialogs();
                         Application.Run(simulator);
                     }
                     catch (Exception e) { failure = e; ready.Set(); }
@@ -53,6 +54,27 @@ namespace LanteVia.Tests
                     throw failure;
                 return _simulator;
             }
+        }
+
+        /// <summary>
+        /// A modal window that no DialogAnswerer answered within 30 s was left by a failed test: it is closed, so that
+        /// the tests after it can run.
+        /// </summary>
+        private static void CloseForgottenDialogs()
+        {
+            var firstSeen = new Dictionary<Form, DateTime>();
+            var timer = new System.Windows.Forms.Timer { Interval = 1000 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    if (!firstSeen.ContainsKey(form))
+                        firstSeen[form] = DateTime.Now;
+                    else if (DateTime.Now - firstSeen[form] > TimeSpan.FromSeconds(30))
+                        form.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
         }
 
         /// <summary>
@@ -70,9 +92,21 @@ namespace LanteVia.Tests
                 System.IO.File.Copy(file, System.IO.Path.Combine(target, System.IO.Path.GetFileName(file)));
         }
 
-        public static void Ui(Action action) { Start().Invoke(action); }
+        public static void Ui(Action action) { Ui<object>(() => { action(); return null; }); }
 
-        public static T Ui<T>(Func<T> func) { return (T)Start().Invoke(func); }
+        /// <summary>
+        /// Runs on the UI thread and waits at most a minute: a window left open by a failed test fails the next call
+        /// instead of hanging the run (the watchdog of Start then closes it).
+        /// </summary>
+        public static T Ui<T>(Func<T> func)
+        {
+            if (!Start().InvokeRequired)
+                return func();
+            var result = Start().BeginInvoke(func);
+            if (!result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(60)))
+                throw new TimeoutException("the UI thread is busy (a modal window left open?)");
+            return (T)Start().EndInvoke(result);
+        }
 
         /// <summary>Runs an action on the UI thread without waiting (for actions that open modal windows).</summary>
         public static void UiLater(Action action) { Start().BeginInvoke(action); }

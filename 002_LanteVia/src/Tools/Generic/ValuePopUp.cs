@@ -6,22 +6,23 @@ using System.Windows.Forms;
 namespace LanteVia.Tools.Generic
 {
     /// <summary>
-    /// Modal text prompt: ShowDialog returns DialogResult.OK (Enter) or DialogResult.Cancel.
+    /// Modal prompt for one value under a label: ShowDialog returns DialogResult.OK (Enter) or
+    /// DialogResult.Cancel. TextBoxPopUp and NumericUpDownPopUp give it their input control.
     /// </summary>
-    public class TextBoxPopUp : Form
+    public class ValuePopUp : Form
     {
         private Label _label;
-        private TextBox _textBox;
+        protected readonly Control _input;
         private Button _okButton;
         private Button _cancelButton;
 
         public Label Label { get { return _label; } }
-        public TextBox TextBox { get { return _textBox; } }
 
-        public TextBoxPopUp()
+        protected ValuePopUp(Control input)
         {
             MultiLanguageTool multiLanguage = MultiLanguageTool.GetInstance();
 
+            _input = input;
             InitializeComponent();
             _okButton.Text = multiLanguage.GetTranslateMsg(Resources.TL_OK);
             _cancelButton.Text = multiLanguage.GetTranslateMsg(Resources.TL_Cancel);
@@ -30,7 +31,6 @@ namespace LanteVia.Tools.Generic
         private void InitializeComponent()
         {
             _label = new Label();
-            _textBox = new TextBox();
             _okButton = new Button();
             _cancelButton = new Button();
             SuspendLayout();
@@ -41,11 +41,11 @@ namespace LanteVia.Tools.Generic
             _label.Size = new Size(276, 36);
             _label.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             // 
-            // _textBox
+            // _input
             // 
-            _textBox.Location = new Point(12, 50);
-            _textBox.Size = new Size(276, 20);
-            _textBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            _input.Location = new Point(12, 50);
+            _input.Size = new Size(276, 20);
+            _input.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             // 
             // _okButton
             // 
@@ -61,13 +61,13 @@ namespace LanteVia.Tools.Generic
             _cancelButton.Location = new Point(155, 88);
             _cancelButton.Size = new Size(75, 23);
             // 
-            // TextBoxPopUp
+            // ValuePopUp
             // 
             AcceptButton = _okButton;
             CancelButton = _cancelButton;
             ClientSize = new Size(300, 120);
             Controls.Add(_label);
-            Controls.Add(_textBox);
+            Controls.Add(_input);
             Controls.Add(_okButton);
             Controls.Add(_cancelButton);
             FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -79,5 +79,25 @@ namespace LanteVia.Tools.Generic
             ResumeLayout(false);
             PerformLayout();
         }
+    }
+
+    /// <summary>
+    /// Modal text prompt.
+    /// </summary>
+    public class TextBoxPopUp : ValuePopUp
+    {
+        public TextBoxPopUp() : base(new TextBox()) { }
+
+        public TextBox TextBox { get { return (TextBox)_input; } }
+    }
+
+    /// <summary>
+    /// Modal number prompt.
+    /// </summary>
+    public class NumericUpDownPopUp : ValuePopUp
+    {
+        public NumericUpDownPopUp() : base(new NumericUpDown()) { }
+
+        public NumericUpDown NumericUpDown { get { return (NumericUpDown)_input; } }
     }
 }

@@ -38,10 +38,11 @@ namespace LanteVia.Tests
             File.WriteAllText(Path.Combine(model, "wall.rad"), "grey polygon w1\n0\n0\n12 0 0 0 1 0 0 1 0 1 0 0 1\n");
             File.WriteAllText(Path.Combine(model, "floor.rad"), "void polygon f1\n0\n0\n12 0 0 0 1 0 0 1 1 0 0 1 0\n");
             string project = Path.Combine(folder, "layers.dlsp");
+            // Two views, so that opening another file later does not ask about closing the last view.
+            string view = "{ \"Name\": \"Hall\", \"Goal\": 1, \"CameraType\": 0, \"ToneMapping\": 3, \"Exposure\": 0, \"Position\": { \"x\": 0, \"y\": -5, \"z\": 1.6 },"
+                + " \"Target\": { \"x\": 0, \"y\": 0, \"z\": 1.6 }, \"Up\": { \"x\": 0, \"y\": 0, \"z\": 1 }, \"FovX\": 60, \"FovY\": 45, \"Compass\": 0 }";
             File.WriteAllText(project, "{ \"GlobalDAO\": { \"SceneDAO\": { \"SKPProjectName\": \"Layers\", \"ModelPath\": \"model/scene.rif\", \"SkyBoxPath\": \"\","
-                + " \"Sky\": \"gensky 6 21 12 +s -a 48.14 -o -11.58 -m -15\", \"Views\": [ { \"Name\": \"Hall\", \"Goal\": 1, \"CameraType\": 0, \"ToneMapping\": 3,"
-                + " \"Exposure\": 0, \"Position\": { \"x\": 0, \"y\": -5, \"z\": 1.6 }, \"Target\": { \"x\": 0, \"y\": 0, \"z\": 1.6 }, \"Up\": { \"x\": 0, \"y\": 0, \"z\": 1 },"
-                + " \"FovX\": 60, \"FovY\": 45, \"Compass\": 0 } ], \"SavedViews\": [], \"Probes\": [] },"
+                + " \"Sky\": \"gensky 6 21 12 +s -a 48.14 -o -11.58 -m -15\", \"Views\": [ " + view + ", " + view.Replace("Hall", "Stairs") + " ], \"SavedViews\": [], \"Probes\": [] },"
                 + " \"WindowDAO\": { \"Width\": 64, \"Height\": 48, \"ColorResolution\": 4 }, \"HardwareDAO\": { \"PalettePath\": \"\" } } }");
             return project;
         }
@@ -55,7 +56,7 @@ namespace LanteVia.Tests
                 if (Data.MaterialManagerForm != null)
                     Ui(() => Data.MaterialManagerForm.Hide());
                 UiLater(() => Data.MainForm.TryLoadDlsp(project));
-                Assert.True(WaitFor(() => Data.RenderingViewFormList.Count == 1 && MenuItem("_windowToolStripMenuItem").Enabled));
+                Assert.True(WaitFor(() => Data.RenderingViewFormList.Count == 2 && MenuItem("_windowToolStripMenuItem").Enabled));
             }
             Reopen();
             return Ui(() => (MaterialManagerUC)Data.MaterialManagerForm.Controls.Find("_generationUc", true)[0]);
@@ -67,9 +68,22 @@ namespace LanteVia.Tests
             Ui(() => { if (Data.MaterialManagerForm != null) Data.MaterialManagerForm.Hide(); });
             Ui(() => MenuItem("_materialToolStripMenuItem").PerformClick());
             Assert.True(WaitFor(() => Data.MaterialManagerForm != null && Data.MaterialManagerForm.Visible));
-            // The first layer's material is selected and its preview made (one preview at a time).
-            var pic = Find<PictureBox>(Data.MaterialManagerForm, "_materialPictureBox");
-            Assert.True(WaitFor(() => (pic.ImageLocation ?? "").EndsWith("/grey.png"), 30000));
+            // The first layer's material is selected and its preview made.
+            WaitForPreview(Find<MaterialDescriptionUC>(Data.MaterialManagerForm, "_materialDescriptionUC"), "grey");
+        }
+
+        // The description shows the material's preview and its preview workers are done. (A selection starts a worker
+        // thread; one that starts while another holds the turn leaves its material to that one, so a material asked for
+        // just as a worker ends waits for the next selection: the test lets late workers of a selection end first.)
+        private static string WaitForPreview(MaterialDescriptionUC description, string mat)
+        {
+            var pic = Find<PictureBox>(description, "_materialPictureBox");
+            FieldInfo working = typeof(MaterialDescriptionUC).GetField("_workerIsWorking", BindingFlags.NonPublic | BindingFlags.Instance);
+            Func<bool> done = () => (pic.ImageLocation ?? "").EndsWith("/" + mat + ".png") && (int)working.GetValue(description) == 0;
+            Assert.True(WaitFor(done, 30000));
+            System.Threading.Thread.Sleep(500);
+            Assert.True(WaitFor(done));
+            return Ui(() => pic.ImageLocation);
         }
 
         private static T Find<T>(Control parent, string name) where T : Control
@@ -99,9 +113,7 @@ namespace LanteVia.Tests
         private static string SelectAndPreview(MaterialManagerUC uc, string lib, string mat)
         {
             Select(Find<TreeView>(uc, "_materialTree"), lib, mat);
-            var pic = Find<PictureBox>(uc, "_materialPictureBox");
-            Assert.True(WaitFor(() => (pic.ImageLocation ?? "").EndsWith("/" + mat + ".png"), 30000));
-            return Ui(() => pic.ImageLocation);
+            return WaitForPreview(Find<MaterialDescriptionUC>(uc, "_materialDescriptionUC"), mat);
         }
 
         // Answers each modal window while it lives: a name prompt takes the next name (null = Cancel), a question Yes,
@@ -234,6 +246,7 @@ namespace LanteVia.Tests
                 Assert.Equal("void plastic paint\n0\n0\n5 0.3 0.3 0.3 0 0\n", Ui(() => text.Text));
                 Click(uc, "_applyModificationButton");
                 Assert.True(WaitFor(() => Json()[lib].MaterialDict["paint"].Value.Contains("5 0.3 0.3 0.3 0 0"), 30000));
+                WaitForPreview(Find<MaterialDescriptionUC>(uc, "_materialDescriptionUC"), "paint");
                 // The type: transparent (glass) keeps the colour and gives the transmittance.
                 Ui(() => Find<ComboBox>(basic, "_materialTypeComboBox").SelectedIndex = 1);
                 Assert.Equal("void glass paint\n0\n0\n3 0.3 0.3 0.3\n", Ui(() => text.Text));
@@ -254,6 +267,7 @@ namespace LanteVia.Tests
                 Assert.True(WaitFor(() => Json()[lib].MaterialDict["paint"].Value == "void plastic paint\n0\n0\n5 0.2 0.1 0 0.05 0\n", 30000));
             }
             Ui(() => Data.MaterialManagerForm.Hide());
+            Ui(() => MaterialManager.GetInstance().RemoveMaterialLib(lib));
         }
 
         [Fact]
@@ -301,6 +315,7 @@ namespace LanteVia.Tests
             Assert.Equal(new[] { "", "True", "False", "wall", " --- ", "grey" }, Row(grid, 0));
             Assert.Equal(new[] { "", "False", "True", "floor", lib, mat }, Row(grid, 1));
             Ui(() => Data.MaterialManagerForm.Hide());
+            Ui(() => MaterialManager.GetInstance().RemoveMaterialLib(lib));
         }
 
         [Fact]

@@ -119,7 +119,7 @@ namespace LanteVia.Tests
                 Assert.True(WaitFor(() => dialogs.Saw("500, ")));
             }
             Assert.Equal("0=0/0/255 500=255/0/0", EngineMap(M_RENDERING_GOAL.M_GOAL_LUMINANCE));
-            Assert.False(Ui(() => Data.BaseDataRepresentation.IsEnginePaused()));   // resumed on that early exit too
+            Assert.True(WaitFor(() => !Data.BaseDataRepresentation.IsEnginePaused()));   // resumed on that early exit too
         }
 
         [Fact]

@@ -194,8 +194,9 @@ namespace LanteVia.Tests
 
             public void Dispose()
             {
-                if (UiThread.IsAlive)
-                    Ui(() => _timer.Stop());
+                if (UiThread.IsAlive && !Start().IsDisposed)
+                    try { Ui(() => _timer.Stop()); }
+                    catch (InvalidOperationException) { } // the main window closed meanwhile
             }
         }
     }

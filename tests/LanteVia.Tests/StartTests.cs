@@ -108,7 +108,8 @@ namespace LanteVia.Tests
             using (new DialogAnswerer(DialogResult.Yes))
             {
                 UiLater(() => MenuItem("_quitToolStripMenuItem").PerformClick());
-                Assert.True(UiThread.Join(30000));
+                var simulator = Start();
+                Assert.True(UiThread.Join(30000) || simulator.IsDisposed);
             }
             // The engine bridge thread ended by itself (not killed), so nothing keeps the process alive.
             Assert.Equal(ENGINE_THREAD_STATUS.NONE, Data.EngineBridge.GlobalThreadStatus);

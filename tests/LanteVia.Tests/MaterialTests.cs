@@ -72,17 +72,11 @@ namespace LanteVia.Tests
             WaitForPreview(Find<MaterialDescriptionUC>(Data.MaterialManagerForm, "_materialDescriptionUC"), "grey");
         }
 
-        // The description shows the material's preview and its preview workers are done. (A selection starts a worker
-        // thread; one that starts while another holds the turn leaves its material to that one, so a material asked for
-        // just as a worker ends waits for the next selection: the test lets late workers of a selection end first.)
+        // The description shows the selected material's preview.
         private static string WaitForPreview(MaterialDescriptionUC description, string mat)
         {
             var pic = Find<PictureBox>(description, "_materialPictureBox");
-            FieldInfo working = typeof(MaterialDescriptionUC).GetField("_workerIsWorking", BindingFlags.NonPublic | BindingFlags.Instance);
-            Func<bool> done = () => (pic.ImageLocation ?? "").EndsWith("/" + mat + ".png") && (int)working.GetValue(description) == 0;
-            Assert.True(WaitFor(done, 30000));
-            System.Threading.Thread.Sleep(500);
-            Assert.True(WaitFor(done));
+            Assert.True(WaitFor(() => (pic.ImageLocation ?? "").EndsWith("/" + mat + ".png"), 30000));
             return Ui(() => pic.ImageLocation);
         }
 
@@ -335,6 +329,39 @@ namespace LanteVia.Tests
             Assert.Equal(new[] { "", "True", "False", "wall", " --- ", "grey" }, Row(grid, 0));
             Assert.False(Ui(() => Find<Button>(uc, "_applyMaterialModification").Enabled));
             Ui(() => Data.MaterialManagerForm.Hide());
+        }
+
+        [Fact]
+        public void AMaterialSelectedAsThePreviousPreviewIsHandedOnIsRenderedToo()
+        {
+            string lib = Unique("lib");
+            Start();
+            string first = Ui(() =>
+            {
+                MaterialManager mm = MaterialManager.GetInstance();
+                var library = new MaterialLibrary { Name = lib, Id = mm.GetNewLibId() };
+                library.Attribute.Add("type", "user");
+                mm.AddMaterialLib(lib, library);
+                foreach (string name in new[] { "first", "second" })
+                    mm.AddMaterialToLib(new Material { Name = name, MaterialLibId = library.Id, Value = "void plastic " + name + "\n0\n0\n5 0.5 0.5 0.5 0 0\n" }, library);
+                return mm.GetMaterialPicPath(library.MaterialDict["first"]);
+            });
+            var uc = OpenManager(WriteProject());
+            var tree = Find<TreeView>(uc, "_materialTree");
+            Ui(() =>
+            {
+                // The UI thread is held while the first preview is rendered, so that its worker waits there to show it;
+                // the second material is selected then, and its own worker finds the turn taken.
+                Select(tree, lib, "first");
+                for (DateTime end = DateTime.Now.AddSeconds(40); !File.Exists(first) && DateTime.Now < end;)
+                    System.Threading.Thread.Sleep(50);
+                System.Threading.Thread.Sleep(500);
+                Select(tree, lib, "second");
+                System.Threading.Thread.Sleep(500);
+            });
+            WaitForPreview(Find<MaterialDescriptionUC>(uc, "_materialDescriptionUC"), "second");
+            Ui(() => Data.MaterialManagerForm.Hide());
+            Ui(() => MaterialManager.GetInstance().RemoveMaterialLib(lib));
         }
 
         [Fact]

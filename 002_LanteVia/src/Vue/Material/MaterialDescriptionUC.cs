@@ -76,7 +76,8 @@ namespace LanteVia.Vue.Material
         private void GenPic()
         {
             // Only the thread that flips the flag from 0 to 1 renders; a thread that finds it
-            // already set returns and leaves its queued material to the running worker.
+            // already set returns and leaves its queued material to the running worker, which
+            // looks at the queue again once it has cleared the flag.
             if (Interlocked.Exchange(ref _workerIsWorking, 1) == 0) {
                 Tools.Material mat = null;
                 MaterialManager materialManager = MaterialManager.GetInstance();
@@ -101,8 +102,11 @@ namespace LanteVia.Vue.Material
                     }));
                 }
 
-                // Cleared only after the drain and the UI update.
+                // Cleared only after the drain and the UI update; a material queued meanwhile is drained again.
                 _workerIsWorking = 0;
+                if (_workerQueue.Count() > 0) {
+                    GenPic();
+                }
             }
         }
 
@@ -131,6 +135,9 @@ namespace LanteVia.Vue.Material
                 }
 
                 _workerIsWorking = 0;
+                if (_workerQueue.Count() > 0) {
+                    ForceGenPic();
+                }
             }
         }
 

@@ -151,8 +151,8 @@ namespace LanteVia.Tests
                         Assert.StartsWith(language.Substring(0, 2), culture); // "en-EN" is "en" under Mono
                         Assert.Equal(language, Setting("language"));
                         Assert.Equal(language, MultiLanguageTool.GetInstance().ActualCulture);
-                        Assert.Equal("TL_INFO_AND_LANGUGAGE_FORM_NAME", Ui(() => form.Text));
-                        Assert.Equal("TL_Help", Ui(() => help.Text));
+                        Assert.Equal("License information & language", Ui(() => form.Text));
+                        Assert.Equal("Help", Ui(() => help.Text));
                     }
             }
             finally

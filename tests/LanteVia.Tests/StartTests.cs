@@ -52,12 +52,16 @@ namespace LanteVia.Tests
         }
 
         [Fact]
-        public void ShortcutsItemShowsAndHidesTheInformationText()
+        public void MenuBarFitsTheWindowAndShortcutsShowsAndHidesTheHelpText()
         {
             var simulator = Start();
+            // The menus read as words (the keys' own texts), so the last one, Help, lies within the window.
+            Assert.Equal("Failsafe mode", Ui(() => MenuItem("_failsafetoolStripMenuItem").Text));
+            Assert.True(Ui(() => MenuItem("helpToolStripMenuItem").Bounds.Right <= simulator.ClientSize.Width));
             int menuHeight = Ui(() => MenuItem("shortcutsToolStripMenuItem").Owner.Height);
             Ui(() => MenuItem("shortcutsToolStripMenuItem").PerformClick());
             Assert.True(Ui(() => simulator.ClientSize.Height) > menuHeight);
+            Assert.StartsWith("*Click on the screenshot to navigate*", Ui(() => simulator.Controls.Find("_infoTextBox", true)[0].Text));
             Ui(() => MenuItem("shortcutsToolStripMenuItem").PerformClick());
             Assert.Equal(menuHeight, Ui(() => simulator.ClientSize.Height));
         }

@@ -258,12 +258,12 @@ namespace LanteVia.Tools.MultiLanguage
 
             try
             {
-                // A missing culture or key returns the key itself instead of throwing.
+                // A missing culture or key returns the key's own text, or the key itself, instead of throwing.
                 message = _allLanguageResrrouce[_actualCulture][msgKey];
             }
             catch (Exception )
             {
-                message = msgKey;
+                message = _translateKeyWordList.ContainsKey(msgKey) ? _translateKeyWordList[msgKey] : msgKey;
             }
 
             return message;

@@ -143,7 +143,7 @@ namespace LanteVia.Tests
         [Fact]
         public void SkyListEditsRebuildTheSkyStringOrRevert()
         {
-            var window = OpenWindow(out _);
+            var window = OpenWindow(out string folder);
             var skies = Field<DataGridView>(window, "_genSkyDataGridView");
             Ui(() => skies.Rows[0].Cells[0].Value = "7");
             Assert.Equal(new[] { "7", "21", "12", "0", "gensky 7 21 12 +s -a 48.14 -o -11.58 -m -15" }, Row(skies, 0));
@@ -171,6 +171,9 @@ namespace LanteVia.Tests
                 Assert.True(WaitFor(() => skies.Rows.Count == 1));
                 Assert.True(answerer.Saw(Msg("TL_BATCH_CLEAR_SKY_LIST")));
             }
+            // With no sky left, Generate is refused (a time segment is required).
+            Fill(window, Path.Combine(folder, "no-sky.dlsb"), out bool success);
+            Assert.False(success);
         }
 
         [Fact]
@@ -286,6 +289,7 @@ namespace LanteVia.Tests
             Ui(() => { Field<NumericUpDown>(panel, "_dgpValueToAddNumUpDown").Value = 0.6m; Field<LanteVia.Tools.Generic.ColorPicker>(panel, "_dgpColorPickup").Color = Color.FromArgb(10, 20, 30); });
             Ui(() => Field<Button>(panel, "_addDgpColorButton").PerformClick());
             Assert.Equal(new[] { "False", "0.60" }, Row(dgp, 4).Take(2));
+            Assert.Equal("0.45", Ui(() => Field<TextBox>(panel, "_maxDgpValueTextBox").Text)); // the checked row's value
             using (var answerer = new DialogAnswerer(DialogResult.OK))
             {
                 UiLater(() => Field<Button>(panel, "_addDgpColorButton").PerformClick());
@@ -296,8 +300,10 @@ namespace LanteVia.Tests
             // 7 % of time is added; 10 % becomes the limit; rows go down to two and no further.
             Ui(() => Field<Button>(panel, "_addTimeValueButton").PerformClick());
             Assert.Equal("7 %", Row(time, 2)[1]);
+            Assert.Equal("5 %", Ui(() => Field<Control>(panel, "_timeLimitValue").Text));
             Ui(() => { time.CurrentCell = time.Rows[3].Cells[0]; Call(panel, "_timeLimitDataGridView_CellClick", time, new DataGridViewCellEventArgs(0, 3)); });
             Assert.Equal(new[] { "False", "False", "False", "True" }, Ui(() => time.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToArray()));
+            Assert.Equal("10 %", Ui(() => Field<Control>(panel, "_timeLimitValue").Text));
             using (var answerer = new DialogAnswerer(DialogResult.OK))
             {
                 for (int i = 0; i < 3; i++)
@@ -333,6 +339,7 @@ namespace LanteVia.Tests
             Assert.Equal(5, Ui(() => Field<DataGridView>(panel, "_dgpLimitDataGridView").Rows.Count));
             Ui(() => Field<Button>(panel, "_resetParametersButton").PerformClick());
             Assert.Equal(4, Ui(() => Field<DataGridView>(panel, "_dgpLimitDataGridView").Rows.Count));
+            Assert.Equal(new[] { "0.45", "5 %" }, Ui(() => new[] { Field<TextBox>(panel, "_maxDgpValueTextBox").Text, Field<Control>(panel, "_timeLimitValue").Text }));
             Ui(() => Field<Button>(panel, "_saveButton").PerformClick());
             saved.LoadFile("parameter.js", "var");
             Assert.Equal(new[] { "0.35", "0.40", "0.45", "0.50" }, saved.CDGPStepValueAndColor.Keys);

@@ -170,7 +170,7 @@ namespace LanteVia.Tests
             var uc = OpenManager(WriteProject());
             var tree = Find<TreeView>(uc, "_materialTree");
             string lib = Unique("lib"), renamed = lib + "b";
-            using (var answers = new Answerer(lib, lib, null, "", "red", "red", null, renamed))
+            using (var answers = new Answerer(lib, lib, null, "", "red", "red", null, renamed, "red", null))
             {
                 // A new library; the same name again is refused.
                 Click(uc, "_addLibraryButton");
@@ -194,8 +194,13 @@ namespace LanteVia.Tests
                 string preview = SelectAndPreview(uc, renamed, "red");
                 Click(uc, "_copyButton");
                 Assert.Equal(new[] { "red", "red-copy" }, Json()[renamed].MaterialDict.Keys.ToArray());
+                Assert.Equal("void plastic red-copy\n0\n0\n5 0.4 0.4 0.4 0 0\n", Json()[renamed].MaterialDict["red-copy"].Value);
                 Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(preview), "red-copy.png")));
                 Select(tree, renamed, "red-copy");
+                // Renaming the copy to a name in use is refused and asked again (then cancelled).
+                Click(uc, "_renameButton");
+                Assert.Equal(2, answers.Count("Material name already exist"));
+                Assert.Equal(new[] { "red", "red-copy" }, Json()[renamed].MaterialDict.Keys.ToArray());
                 Click(uc, "_deleteButton");
                 Assert.Equal(new[] { "red" }, Json()[renamed].MaterialDict.Keys.ToArray());
                 Select(tree, renamed);

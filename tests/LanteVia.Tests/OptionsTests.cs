@@ -217,6 +217,19 @@ namespace LanteVia.Tests
                     Assert.Equal(chosen, Path.GetFullPath(Path.Combine(program, shown)).TrimEnd('/'));
                     Assert.Equal(shown, Setting(folder == "export" ? "ExportDirectory" : "dataFileDirectory"));
                     Assert.Equal(shown, folder == "export" ? Data.BaseDataRepresentation.ExportFilePath() : Data.BaseDataRepresentation.DataFilePath());
+
+                    // Again, cancelled: the dialog opened at that folder, the box and configuration keep it, the engine
+                    // gets it as an absolute address.
+                    string opened = null;
+                    using (AnswerDialogs(dialog => { opened = folderDialog.SelectedPath; dialog.DialogResult = DialogResult.Cancel; }))
+                    {
+                        UiLater(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(label, new object[] { EventArgs.Empty }));
+                        Assert.True(WaitFor(() => opened != null && !Application.OpenForms.Cast<Form>().Any(f => f.Modal)));
+                    }
+                    Ui(() => { });
+                    Assert.Equal(chosen, new Uri(opened).LocalPath.TrimEnd('/'));
+                    Assert.Equal(new[] { shown, shown }, new[] { Ui(() => box.Text), Setting(folder == "export" ? "ExportDirectory" : "dataFileDirectory") });
+                    Assert.Equal(opened, folder == "export" ? Data.BaseDataRepresentation.ExportFilePath() : Data.BaseDataRepresentation.DataFilePath());
                 }
             }
             finally

@@ -161,7 +161,7 @@ namespace LanteVia.Tools
             // Example: "oak" with a suffix of "copy" becomes "oak-copy".
             newMaterial.Name = toCopy.Name + "-" + copySuffixe;
             newMaterial.MaterialLibId = parentLib.Id;
-            newMaterial.Value = toCopy.Value;
+            newMaterial.Value = toCopy.Value.Replace(toCopy.Name, newMaterial.Name);
 
             string matPath = _materialFileManager.MaterialPath + "/" + parentLib.Name + "/" + newMaterial.Name + ".png";
             System.IO.File.Copy(originalMatPath, matPath);

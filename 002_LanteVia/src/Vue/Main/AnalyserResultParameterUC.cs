@@ -605,10 +605,10 @@ namespace LanteVia.Vue.Main
         /// <param name="e">The <see cref="DataGridViewCellEventArgs"/> instance containing the event data.</param>
         private void _dgpLimitDataGridView_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            // Cells[1] is the value column. The null check covers rows still being filled while
-            // the grid is rebuilt.
-            if (e.ColumnIndex == _dgpLimitCheckBoxColumn.Index && _dgpLimitDataGridView.CurrentRow != null && _dgpLimitDataGridView.CurrentRow.Cells[1].Value != null)
-                _maxDgpValueTextBox.Text = _dgpLimitDataGridView.CurrentRow.Cells[1].Value.ToString();
+            // Cells[1] is the value column of the row that was checked. The null check covers rows
+            // still being filled while the grid is rebuilt.
+            if (e.ColumnIndex == _dgpLimitCheckBoxColumn.Index && (bool)_dgpLimitDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value && _dgpLimitDataGridView.Rows[e.RowIndex].Cells[1].Value != null)
+                _maxDgpValueTextBox.Text = _dgpLimitDataGridView.Rows[e.RowIndex].Cells[1].Value.ToString();
         }
 
         /// <summary>
@@ -618,8 +618,8 @@ namespace LanteVia.Vue.Main
         /// <param name="e">The <see cref="DataGridViewCellEventArgs"/> instance containing the event data.</param>
         private void _timeLimitDataGridView_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == _timeLimitCheckBoxColumn.Index && _timeLimitDataGridView.CurrentRow != null && _timeLimitDataGridView.CurrentRow.Cells[1].Value != null)
-                _timeLimitValue.Text = _timeLimitDataGridView.CurrentRow.Cells[1].Value.ToString();
+            if (e.ColumnIndex == _timeLimitCheckBoxColumn.Index && (bool)_timeLimitDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value && _timeLimitDataGridView.Rows[e.RowIndex].Cells[1].Value != null)
+                _timeLimitValue.Text = _timeLimitDataGridView.Rows[e.RowIndex].Cells[1].Value.ToString();
         }
 
         #endregion TimeLimt

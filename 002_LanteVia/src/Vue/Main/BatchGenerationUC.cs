@@ -687,9 +687,8 @@ namespace LanteVia.Vue.Main
                 }
             }
 
-            // A list Count is never negative, so this branch never runs. The sky vector is always
-            // assigned, even when it is empty.
-            if (expSkyLightVector.Count < 0)
+            // An empty sky list fails the batch.
+            if (expSkyLightVector.Count == 0)
             {
                 success = false;
             }
@@ -762,14 +761,10 @@ namespace LanteVia.Vue.Main
                 }
             }
             expBatch.PaletteUsed = paletteChoice.Value;
-            // Success depends only on there being at least one view with a ticked result type.
+            // Success also needs at least one view with a ticked result type.
             // Answering No to the missing-palette prompt clears totalVec, so the same "goal
             // required" message is shown as when nothing is ticked.
-            if (totalVec.Count > 0)
-            {
-                success = true;
-            }
-            else
+            if (totalVec.Count == 0)
             {
                 success = false;
             }

@@ -232,8 +232,8 @@ namespace LanteVia.Vue.Material
                 switch (content.Type)
                 {
                     case MatTreeViewType.LIBRARY:
-                        // Keeping the same name is allowed. A name that clashes only shows a
-                        // warning and does not prevent the loop from ending.
+                        // Keeping the same name is allowed. A name that clashes shows a warning,
+                        // and clearing the text keeps the loop going, as on creation.
                         if ((selectedNode.Text != txtBoxPump.TextBox.Text)
                             && (mm.GetMaterialLib(txtBoxPump.TextBox.Text) != null))
                         {
@@ -243,6 +243,7 @@ namespace LanteVia.Vue.Material
                             nameExistPump.Label.Text = msgText;
                             nameExistPump.OkButton.Text = ml.GetTranslateMsg(Resources.TL_OK);
                             nameExistPump.ShowDialog();
+                            txtBoxPump.TextBox.Text = "";
                         }
                         break;
                     case MatTreeViewType.MATERIAL:
@@ -255,6 +256,7 @@ namespace LanteVia.Vue.Material
                             nameExistPump.Label.Text = msgText;
                             nameExistPump.OkButton.Text = ml.GetTranslateMsg(Resources.TL_OK);
                             nameExistPump.ShowDialog();
+                            txtBoxPump.TextBox.Text = "";
                         }
                         break;
                 }

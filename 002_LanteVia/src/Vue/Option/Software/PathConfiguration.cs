@@ -74,7 +74,7 @@ namespace LanteVia.Vue.Option.Software
 		/// </summary>
 		private string AssignFolder(TextBox relativeDir)
 		{
-			string text = PathTools.RelativeToAbsolutePath(this._executablePathDirectoryTextBox.Text, relativeDir.Text);
+			string text = PathTools.RelativeToAbsolutePath(relativeDir.Text, this._executablePathDirectoryTextBox.Text);
 			this._folderBrowserDialog.RootFolder = Environment.SpecialFolder.Desktop;
 			this._folderBrowserDialog.SelectedPath = text;
 			if (this._folderBrowserDialog.ShowDialog() == DialogResult.OK)

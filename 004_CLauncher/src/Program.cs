@@ -18,6 +18,10 @@ namespace CLauncher
             LanteVia.DLightSimulator simulator = new LanteVia.DLightSimulator(args);
             // Runs after the simulator's own Shown handler: nothing loaded means the help was printed.
             simulator.Shown += (s, e) => { if (string.IsNullOrEmpty(LanteVia.Data.ProjectFilename)) Application.Exit(); };
+            // A batch that ends without its computation (its project could not be loaded) ends the console start too.
+            Timer ended = new Timer { Interval = 500 };
+            ended.Tick += (s, e) => { if (LanteVia.Data.BatchStep == LanteVia.BATCHSTEP.BATCHSTEP_ENDING) Application.Exit(); };
+            ended.Start();
             Application.Run(simulator);
             // Under Mono, Application.Exit called from the engine's thread (batch done) ends the loop without FormClosed,
             // so the engine bridge's thread, which Quit would stop, is stopped here.

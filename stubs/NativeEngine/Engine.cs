@@ -434,11 +434,16 @@ public static unsafe partial class Module1
     {
         if (string.IsNullOrEmpty(project))
             return false;
+        if (!File.Exists(project))
+        {
+            Dao.ProjectPath = project; // the load that follows reports it through the error event
+            return false;
+        }
         if (Path.GetFullPath(project) != (Dao.ProjectPath == "" ? "" : Path.GetFullPath(Dao.ProjectPath)))
             Dao.LoadProject(project);
         if (batch != null)
             Dao.Batch = Dao.ReadBatch(Dao.BatchPath = batch);
-        return File.Exists(project);
+        return true;
     }
 
     public static void IBNATIVE_THREAD_BaseData_AskPause(BaseData* a0, bool pause)

@@ -21,6 +21,8 @@ public static unsafe partial class Eng
     public static vec3 Vec(V3 v) { return new vec3 { x = v.x, y = v.y, z = v.z }; }
     public static V3 Vec(vec3 v) { return new V3 { x = v.x, y = v.y, z = v.z }; }
 
+    // While views are open one of them is current: the one switched to, else (after a load, or once the current view is
+    // killed) the first open one.
     public static View* Current
     {
         get
@@ -28,7 +30,10 @@ public static unsafe partial class Eng
             foreach (IntPtr p in Views)
                 if (((View*)p)->Id == CurrentView)
                     return (View*)p;
-            return null;
+            if (Views.Count == 0)
+                return null;
+            CurrentView = ((View*)Views[0])->Id;
+            return (View*)Views[0];
         }
     }
 

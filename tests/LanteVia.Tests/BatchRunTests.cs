@@ -7,6 +7,7 @@ using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
 using IBRenderLib;
+using LanteVia.EngineWrapper;
 using LanteVia.Tools.MultiLanguage;
 using LanteVia.Vue.Browser;
 using LanteVia.Vue.Export;
@@ -184,6 +185,22 @@ namespace LanteVia.Tests
             }
             Assert.Equal("file:///" + dir + "/analyser.html", Ui(() => Data.BrowserForm.Controls.OfType<BrowserUc>().Single().chromeBrowser.Address));
             Ui(() => Data.BrowserForm.Hide());
+        }
+
+        [Fact]
+        public void ABatchNamingAMissingProjectShowsTheLoadingErrorAndTheProgramStaysOpen()
+        {
+            Start();
+            string batch = WriteBatch();
+            File.Delete(Path.GetDirectoryName(batch) + "/house.dlsp");
+            using (var answers = new DialogAnswerer(DialogResult.OK))
+            {
+                Ui(() => Data.MainForm.LoadBatchFile(batch));
+                Assert.True(WaitFor(() => answers.Saw("Loading error")));
+            }
+            // The engine's thread is ready for the next request.
+            Assert.True(WaitFor(() => !Data.EngineBridge.IsProjectLoaded() && Data.EngineBridge.GlobalThreadStatus == ENGINE_THREAD_STATUS.RUNNING));
+            Assert.True(Ui(() => Data.MainForm.ParentForm.Visible));
         }
 
         [Fact]

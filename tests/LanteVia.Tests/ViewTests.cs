@@ -292,6 +292,19 @@ namespace LanteVia.Tests
         }
 
         [Fact]
+        public void SaveViewRightAfterALoadBeforeAnyViewIsActivatedStoresTheViewAndReturns()
+        {
+            var f = OpenTwoViews()[0];
+            bool returned = false;
+            using (SaveViewAnswers(DialogResult.Yes, "Lobby"))
+            {
+                UiLater(() => { MoreItem(f, 0).PerformClick(); returned = true; });
+                Assert.True(WaitFor(() => returned));
+            }
+            Assert.Equal(new[] { "Entrance", "Desk", "Lobby" }, SavedViews());
+        }
+
+        [Fact]
         public void SaveViewAsksAgainForAnEmptyNameAndAsksBeforeOverwriting()
         {
             var f = OpenTwoViews()[0];

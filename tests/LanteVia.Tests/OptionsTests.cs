@@ -88,6 +88,9 @@ namespace LanteVia.Tests
             Assert.True(WaitFor(() => Data.OptionForm != null && Data.OptionForm.Visible));
             var scene = Ui(() => Data.OptionForm.Controls.Find("_sceneOptionUC", true)[0]);
             string picture = null, skybox = null;
+            // The pictures lie in a folder of their own: the file dialog opens at the project folder, and one that lists
+            // pictures makes their thumbnails on a thread of Mono's that can deadlock with the dialog closing.
+            Directory.CreateDirectory(Path.Combine(folder, "pictures"));
 
             // First with a picture gone by the time the engine builds the sky box (its error event), then with all six.
             foreach (bool pictureGone in new[] { true, false })
@@ -102,11 +105,11 @@ namespace LanteVia.Tests
                     foreach (var side in new[] { "North", "South", "East", "West", "Top", "Down" })
                     {
                         Assert.False(Ui(() => generate.Enabled));
-                        picture = Path.Combine(folder, side + ".png");
+                        picture = Path.Combine(folder, "pictures", side + ".png");
                         File.WriteAllText(picture, "");
                         var box = Find<TextBox>(creation, "_" + side.ToLower() + "PictureTextBox");
                         UiLater(() => Find<Button>(creation, "_select" + side + "PictureButton").PerformClick());
-                        Assert.True(WaitFor(() => box.Text == side + ".png"));
+                        Assert.True(WaitFor(() => box.Text == "pictures/" + side + ".png"));
                     }
                     Assert.True(Ui(() => generate.Enabled));
 
@@ -120,7 +123,7 @@ namespace LanteVia.Tests
                 Assert.Equal(pictureGone ? "" : skybox, Data.BaseDataRepresentation.SkyboxPath());
                 Assert.NotEqual(pictureGone, File.Exists(skybox));
             }
-            Assert.Contains("\"Down\": \"Down.png\"", File.ReadAllText(skybox)); // pictures relative to the project
+            Assert.Contains("\"Down\": \"pictures/Down.png\"", File.ReadAllText(skybox)); // pictures relative to the project
             Ui(() => Data.OptionForm.Close());
         }
 
@@ -206,16 +209,15 @@ namespace LanteVia.Tests
                     Directory.CreateDirectory(chosen);
                     var box = Find<TextBox>(form, "_" + folder + "DirectoryTextBox");
                     var label = Find<Label>(form, "_" + folder + "DirectoryLabel");
+                    string key = folder == "export" ? "ExportDirectory" : "dataFileDirectory";
                     using (AnswerDialogs(dialog => { folderDialog.SelectedPath = chosen; dialog.DialogResult = DialogResult.OK; }))
                     {
-                        // A click on the folder's label (Label has no PerformClick).
+                        // A click on the folder's label (Label has no PerformClick); the handler stores the folder last in the configuration.
                         UiLater(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(label, new object[] { EventArgs.Empty }));
-                        Assert.True(WaitFor(() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal))); // answered
+                        Assert.True(WaitFor(() => Path.GetFullPath(Path.Combine(program, Setting(key))).TrimEnd('/') == chosen));
                     }
-                    Ui(() => { }); // the handler has stored the folder
                     string shown = Ui(() => box.Text);
-                    Assert.Equal(chosen, Path.GetFullPath(Path.Combine(program, shown)).TrimEnd('/'));
-                    Assert.Equal(shown, Setting(folder == "export" ? "ExportDirectory" : "dataFileDirectory"));
+                    Assert.Equal(shown, Setting(key));
                     Assert.Equal(shown, folder == "export" ? Data.BaseDataRepresentation.ExportFilePath() : Data.BaseDataRepresentation.DataFilePath());
 
                     // Again, cancelled: the dialog opened at that folder, the box and configuration keep it, the engine
@@ -226,10 +228,9 @@ namespace LanteVia.Tests
                         UiLater(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(label, new object[] { EventArgs.Empty }));
                         Assert.True(WaitFor(() => opened != null && !Application.OpenForms.Cast<Form>().Any(f => f.Modal)));
                     }
-                    Ui(() => { });
                     Assert.Equal(chosen, new Uri(opened).LocalPath.TrimEnd('/'));
-                    Assert.Equal(new[] { shown, shown }, new[] { Ui(() => box.Text), Setting(folder == "export" ? "ExportDirectory" : "dataFileDirectory") });
-                    Assert.Equal(opened, folder == "export" ? Data.BaseDataRepresentation.ExportFilePath() : Data.BaseDataRepresentation.DataFilePath());
+                    Assert.True(WaitFor(() => opened == (folder == "export" ? Data.BaseDataRepresentation.ExportFilePath() : Data.BaseDataRepresentation.DataFilePath())));
+                    Assert.Equal(new[] { shown, shown }, new[] { Ui(() => box.Text), Setting(key) });
                 }
             }
             finally

@@ -87,7 +87,7 @@ namespace LanteVia.Tests
                 UiLater(() => StartArguments(simulator, "-f", missing));
                 Assert.True(WaitFor(() => answerer.Saw("Can't Open File")));
             }
-            Assert.Equal(missing, Ui(() => simulator.Text));
+            Assert.True(WaitFor(() => simulator.Text == missing)); // once the message is closed
             Assert.True(Ui(() => simulator.Visible));
             Data.SetSafeModeWithoutUpdatingAppConf(before);
             Ui(() => Data.MainForm.CheckSafeMode());

@@ -258,7 +258,8 @@ namespace LanteVia.Tools.MultiLanguage
 
             try
             {
-                // A missing culture or key returns the key's own text, or the key itself, instead of throwing.
+                // A missing culture or key returns the key's own text, or the key itself, instead of
+                // throwing.
                 message = _allLanguageResrrouce[_actualCulture][msgKey];
             }
             catch (Exception )

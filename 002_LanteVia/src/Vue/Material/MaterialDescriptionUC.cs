@@ -102,7 +102,8 @@ namespace LanteVia.Vue.Material
                     }));
                 }
 
-                // Cleared only after the drain and the UI update; a material queued meanwhile is drained again.
+                // Cleared only after the drain and the UI update; a material queued meanwhile is
+                // drained again.
                 _workerIsWorking = 0;
                 if (_workerQueue.Count() > 0) {
                     GenPic();

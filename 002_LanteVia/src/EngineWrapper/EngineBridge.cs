@@ -376,10 +376,11 @@ namespace LanteVia.EngineWrapper
                    view.CreateRenderingViews(x,i);
                 }
                 // Counts down from the count read before CreateRenderingViews, so forms added just
-                // now are skipped until the next loop.
+                // now are skipped until the next loop. A form that the UI thread is adding right
+                // now can still read null here; it is skipped too.
                 for (--i; i >= 0 ; --i)
                 {
-                        Data.RenderingViewFormList[i].UpdateDataFromOutsideThread();
+                        Data.RenderingViewFormList[i]?.UpdateDataFromOutsideThread();
                 }
                 /* Update pb form */
                 Data.ProbeViewForm.UpdateDataFromOutsideThread();

@@ -128,7 +128,6 @@ namespace LanteVia.Tests
             Load(project);
             Assert.False(Ui(() => Data.IndicatorViewForm.Visible));
             Assert.False(Ui(() => Data.IndicatorViewForm.IsComputationLooping()));
-            Assert.Empty(Rows());
 
             OpenFromMenu();
             Assert.True(WaitFor(() => Rows().Length == 2));

@@ -46,7 +46,9 @@ namespace LanteVia.Vue.IndicatorView
         #region Update des données
         public void UpdateDataFromOutsideThread()
         {
-            if (this.Visible && !this._updateIndicatorOutsideThread )
+            // Under Mono a form being shown is Visible before its handle exists, and BeginInvoke
+            // then throws.
+            if (this.Visible && this.IsHandleCreated && !this._updateIndicatorOutsideThread )
             {
                 this._updateIndicatorOutsideThread = true;
                 this.BeginInvoke(this._internalDelegate);

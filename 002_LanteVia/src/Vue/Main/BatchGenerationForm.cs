@@ -64,7 +64,9 @@ namespace LanteVia.Vue.Main
         {
             // Coalesces calls from worker threads: while one marshalled update is pending, later
             // requests are dropped, and a hidden form is never refreshed.
-            if (!Visible || _updateProbeOutsideThread)
+            // Under Mono a form being shown is Visible before its handle exists, and BeginInvoke
+            // then throws.
+            if (!Visible || !IsHandleCreated || _updateProbeOutsideThread)
                 return;
             _updateProbeOutsideThread = true;
             BeginInvoke(_internalDelegate);

@@ -124,7 +124,9 @@ namespace LanteVia.Vue.ProbeView
             // Posts one update at a time. Both flags are set before BeginInvoke so later calls
             // from the render thread skip posting until InternalUpdate has run and the throttle
             // delay has passed.
-            if (this.Visible && !_forceLock && !_updateProbeOutsideThread)
+            // Under Mono a form being shown is Visible before its handle exists, and BeginInvoke
+            // then throws.
+            if (this.Visible && this.IsHandleCreated && !_forceLock && !_updateProbeOutsideThread)
             {
                 _internalUpdateLock = true;
                 _updateProbeOutsideThread = true;

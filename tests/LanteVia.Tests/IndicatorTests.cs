@@ -134,5 +134,21 @@ namespace LanteVia.Tests
             Assert.False(Ui(() => Data.IndicatorViewForm.IsComputationLooping()));
             Assert.NotEqual(Color.OliveDrab, Ui(() => Find<Button>(Data.IndicatorViewForm, "_askComputeLoop").BackColor));
         }
+
+        // A reload ends the loop on the UI thread while the engine loop posts one more refresh behind it (the engine is
+        // paused here, so that no other refresh comes first): the window closes and the program goes on.
+        [Fact]
+        public void EndingTheLoopWithARefreshQueuedBehindItClosesTheWindowWithoutHanging()
+        {
+            OpenProject();
+            OpenFromMenu();
+            var play = Find<Button>(View("Entrance"), "_resumPlayRenderingButton");
+            Ui(() => play.PerformClick());
+            Assert.True(WaitFor(() => IBRepresentedData.GetInstance().RealEngineState == M_PROGRAM_STATE.PAUSED));
+
+            Ui(() => { Data.IndicatorViewForm.EndComputationLoop(); Data.IndicatorViewForm.UpdateDataFromOutsideThread(); });
+            Assert.True(WaitFor(() => !Data.IndicatorViewForm.Visible && Rows().Length == 2));
+            Ui(() => play.PerformClick());
+        }
     }
 }

@@ -69,7 +69,9 @@ namespace LanteVia.Tools
             // The output root sits next to the app config file and ends with "/", so every
             // relative path below is appended to it directly.
             _outPath = System.IO.Path.GetDirectoryName(LanteVia.Data.APP_CONFIG_PATH) + "/";
-            _materialsPath = "Resources/materials";
+            // Rooted at once: a library path read by another thread while this runs (a preview
+            // worker calls it) never sees the relative folder.
+            _materialsPath = _outPath + "Resources/materials";
             _spherePath = "Resources/sphere";
             _sphereMatFilePath = _spherePath +  "/material/materials.rad";
             // Name of the image the sphere render writes under each export's images folder;
@@ -77,7 +79,7 @@ namespace LanteVia.Tools
             _picNameTLD = "test_L_11-12-11.30_-c_1000.000000.png";
             // Directories must exist before files are copied into them.
             InitDirectory();
-            PathTools.CopyFiles(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, _materialsPath), _outPath + _materialsPath);
+            PathTools.CopyFiles(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Resources/materials"), _materialsPath);
             PrepareData();
         }
 
@@ -86,8 +88,8 @@ namespace LanteVia.Tools
         /// </summary>
         private void InitDirectory()
         {
-            if (!Directory.Exists(_outPath + _materialsPath))
-                Directory.CreateDirectory(_outPath + _materialsPath);
+            if (!Directory.Exists(_materialsPath))
+                Directory.CreateDirectory(_materialsPath);
             if (!Directory.Exists(_outPath + _spherePath))
                 Directory.CreateDirectory(_outPath + _spherePath);
         }
@@ -100,12 +102,11 @@ namespace LanteVia.Tools
             // Runs while _spherePath is still relative, so both the relative and the output-rooted
             // temp folders get cleaned.
             CleanSphereFolders();
-            PathTools.CopyFolder(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, _materialsPath), _outPath + _materialsPath);
+            PathTools.CopyFolder(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Resources/materials"), _materialsPath);
             PathTools.CopyFolder(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, _spherePath), _outPath + _spherePath);
             // After this step the paths are absolute under the output root; calling PrepareData
             // again would prefix the root twice, which is why Initialize first resets them to
             // relative values.
-            _materialsPath = _outPath + _materialsPath;
             _spherePath = _outPath + _spherePath;
             _sphereMatFilePath = _spherePath + "/material/materials.rad";
         }

@@ -73,9 +73,10 @@ namespace LanteVia.Vue.IndicatorView
         {
             this.Visible = false; // Close this form
 
+            // The refresh that clears the flag is queued on this thread, so it runs inside the wait.
             while(this._updateIndicatorOutsideThread)
             {
-                System.Threading.Thread.Sleep(100);
+                Application.DoEvents();
             }
             this._lastComputationLoopStatus = this._computationLoop; // Save last computation loop state on an internal field 
         } // InternalEndComputationLoop

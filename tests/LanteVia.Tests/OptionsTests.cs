@@ -88,8 +88,8 @@ namespace LanteVia.Tests
             Assert.True(WaitFor(() => Data.OptionForm != null && Data.OptionForm.Visible));
             var scene = Ui(() => Data.OptionForm.Controls.Find("_sceneOptionUC", true)[0]);
             string picture = null, skybox = null;
-            // The pictures lie in a folder of their own: the file dialog opens at the project folder, and one that lists
-            // pictures makes their thumbnails on a thread of Mono's that can deadlock with the dialog closing.
+            // The pictures are .ppm files, a kind the dialog offers: Mono's file dialog makes thumbnails of .png and other
+            // pictures it lists on a thread of its own, which can deadlock with the dialog closing.
             Directory.CreateDirectory(Path.Combine(folder, "pictures"));
 
             // First with a picture gone by the time the engine builds the sky box (its error event), then with all six.
@@ -105,11 +105,11 @@ namespace LanteVia.Tests
                     foreach (var side in new[] { "North", "South", "East", "West", "Top", "Down" })
                     {
                         Assert.False(Ui(() => generate.Enabled));
-                        picture = Path.Combine(folder, "pictures", side + ".png");
+                        picture = Path.Combine(folder, "pictures", side + ".ppm");
                         File.WriteAllText(picture, "");
                         var box = Find<TextBox>(creation, "_" + side.ToLower() + "PictureTextBox");
                         UiLater(() => Find<Button>(creation, "_select" + side + "PictureButton").PerformClick());
-                        Assert.True(WaitFor(() => box.Text == "pictures/" + side + ".png"));
+                        Assert.True(WaitFor(() => box.Text == "pictures/" + side + ".ppm"));
                     }
                     Assert.True(Ui(() => generate.Enabled));
 
@@ -123,7 +123,7 @@ namespace LanteVia.Tests
                 Assert.Equal(pictureGone ? "" : skybox, Data.BaseDataRepresentation.SkyboxPath());
                 Assert.NotEqual(pictureGone, File.Exists(skybox));
             }
-            Assert.Contains("\"Down\": \"pictures/Down.png\"", File.ReadAllText(skybox)); // pictures relative to the project
+            Assert.Contains("\"Down\": \"pictures/Down.ppm\"", File.ReadAllText(skybox)); // pictures relative to the project
             Ui(() => Data.OptionForm.Close());
         }
 

@@ -88,9 +88,7 @@ namespace LanteVia.Tests
             Assert.True(WaitFor(() => Data.OptionForm != null && Data.OptionForm.Visible));
             var scene = Ui(() => Data.OptionForm.Controls.Find("_sceneOptionUC", true)[0]);
             string picture = null, skybox = null;
-            // The pictures are .ppm files, a kind the dialog offers: Mono's file dialog makes thumbnails of .png and other
-            // pictures it lists on a thread of its own, which can deadlock with the dialog closing.
-            Directory.CreateDirectory(Path.Combine(folder, "pictures"));
+            Directory.CreateDirectory(Path.Combine(folder, "pictures"));   // stored relative to the project
 
             // First with a picture gone by the time the engine builds the sky box (its error event), then with all six.
             foreach (bool pictureGone in new[] { true, false })
@@ -105,6 +103,8 @@ namespace LanteVia.Tests
                     foreach (var side in new[] { "North", "South", "East", "West", "Top", "Down" })
                     {
                         Assert.False(Ui(() => generate.Enabled));
+                        // A .ppm, a kind the dialog offers: Mono's file dialog makes thumbnails of .png and other pictures it
+                        // lists on a thread of its own, which can deadlock with the dialog closing.
                         picture = Path.Combine(folder, "pictures", side + ".ppm");
                         File.WriteAllText(picture, "");
                         var box = Find<TextBox>(creation, "_" + side.ToLower() + "PictureTextBox");

@@ -15,6 +15,8 @@ namespace LanteVia.Tools
         private string _outPath;
         // material path
         private string _materialsPath;
+        // material folder, relative to the program and to the output root
+        private const string MaterialsFolder = "Resources/materials";
         // sphere path
         private string _spherePath;
         // sphere material file path
@@ -71,7 +73,7 @@ namespace LanteVia.Tools
             _outPath = System.IO.Path.GetDirectoryName(LanteVia.Data.APP_CONFIG_PATH) + "/";
             // Rooted at once: a library path read by another thread while this runs (a preview
             // worker calls it) never sees the relative folder.
-            _materialsPath = _outPath + "Resources/materials";
+            _materialsPath = _outPath + MaterialsFolder;
             _spherePath = "Resources/sphere";
             _sphereMatFilePath = _spherePath +  "/material/materials.rad";
             // Name of the image the sphere render writes under each export's images folder;
@@ -79,7 +81,7 @@ namespace LanteVia.Tools
             _picNameTLD = "test_L_11-12-11.30_-c_1000.000000.png";
             // Directories must exist before files are copied into them.
             InitDirectory();
-            PathTools.CopyFiles(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Resources/materials"), _materialsPath);
+            PathTools.CopyFiles(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, MaterialsFolder), _materialsPath);
             PrepareData();
         }
 
@@ -102,11 +104,11 @@ namespace LanteVia.Tools
             // Runs while _spherePath is still relative, so both the relative and the output-rooted
             // temp folders get cleaned.
             CleanSphereFolders();
-            PathTools.CopyFolder(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Resources/materials"), _materialsPath);
+            PathTools.CopyFolder(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, MaterialsFolder), _materialsPath);
             PathTools.CopyFolder(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, _spherePath), _outPath + _spherePath);
-            // After this step the paths are absolute under the output root; calling PrepareData
-            // again would prefix the root twice, which is why Initialize first resets them to
-            // relative values.
+            // After this step the sphere paths are absolute under the output root; calling
+            // PrepareData again would prefix the root twice, which is why Initialize first resets
+            // them to relative values.
             _spherePath = _outPath + _spherePath;
             _sphereMatFilePath = _spherePath + "/material/materials.rad";
         }

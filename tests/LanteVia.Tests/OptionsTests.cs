@@ -221,14 +221,14 @@ namespace LanteVia.Tests
                     Assert.Equal(shown, folder == "export" ? Data.BaseDataRepresentation.ExportFilePath() : Data.BaseDataRepresentation.DataFilePath());
 
                     // Again, cancelled: the dialog opened at that folder, the box and configuration keep it, the engine
-                    // gets it as an absolute address.
+                    // gets it as an absolute path.
                     string opened = null;
                     using (AnswerDialogs(dialog => { opened = folderDialog.SelectedPath; dialog.DialogResult = DialogResult.Cancel; }))
                     {
                         UiLater(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(label, new object[] { EventArgs.Empty }));
                         Assert.True(WaitFor(() => opened != null && !Application.OpenForms.Cast<Form>().Any(f => f.Modal)));
                     }
-                    Assert.Equal(chosen, new Uri(opened).LocalPath.TrimEnd('/'));
+                    Assert.Equal(chosen, opened);
                     Assert.True(WaitFor(() => opened == (folder == "export" ? Data.BaseDataRepresentation.ExportFilePath() : Data.BaseDataRepresentation.DataFilePath())));
                     Assert.Equal(new[] { shown, shown }, new[] { Ui(() => box.Text), Setting(key) });
                 }

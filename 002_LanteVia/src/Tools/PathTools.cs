@@ -29,7 +29,7 @@ namespace LanteVia.Tools
         {
             Uri absoluteUri = new Uri(Path.Combine(reference, target));
 
-            return absoluteUri.ToString();
+            return absoluteUri.LocalPath;
         }
 
         public static string FolderPathFromFile(string target)

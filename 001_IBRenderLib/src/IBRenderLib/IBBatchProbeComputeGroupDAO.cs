@@ -41,8 +41,8 @@ namespace IBRenderLib
         private unsafe BatchProbeComputeGroupDAO* _nativeData;
 
         /// <summary>
-        /// Runs the native destructor before freeing, in that order. The pointer is not cleared
-        /// afterwards, so a second call would destruct and free the same block again.
+        /// Runs the native destructor before freeing, in that order. The pointer is cleared
+        /// afterwards, so a second call does nothing.
         /// </summary>
         private void BP_ReleaseAllocatedMemory()
         {
@@ -52,6 +52,7 @@ namespace IBRenderLib
             {
                 Module1.BatchProbeComputeGroupDAO_Destruct(native);
                 Module1.delete((void*)native, 216ul);
+                _nativeData = null;
 
             }
 

@@ -42,10 +42,11 @@ namespace IBRenderLib
         {
 
             // Destructs, then frees with the same 248-byte size used for allocation. The pointer
-            // is left as is, so this must run only once.
+            // is cleared afterwards, so a later call does nothing.
             ExportBatchData* native = _nativeData;
             if (native != null)
             {
+                _nativeData = null;
                 Module1.ExportBatchData_Destruct(native);
                 Module1.delete((void*)native, 248ul);
 

@@ -55,7 +55,7 @@ namespace LanteVia.CustomConfiguration
         public void Remove(ExpositionTrackBarStep element)
         {
             this.LockItem = false;
-            this.BaseRemove(element);
+            this.BaseRemove(GetElementKey(element));
         }
 
         public void Clear()

@@ -75,7 +75,7 @@ namespace LanteVia
 					{
 						// A flag in the last position cannot take a value, so "-f" given alone
 						// falls into the single-token branch and counts as unknown.
-						if (num2 + 1 < num)
+						if (num2 + 1 < num && this._args[num2] != "--SAFEMODE")
 						{
 							if (this._args[num2] == "-f")
 							{

@@ -84,7 +84,8 @@ namespace LanteVia.Tests
                 Ui(() => StartArguments(simulator, "-unknown", "-f", missing));
                 Assert.Empty(answerer.Seen);
 
-                UiLater(() => StartArguments(simulator, "-f", missing));
+                // Safe mode given first does not end the scan: the -f after it is read.
+                UiLater(() => StartArguments(simulator, "--SAFEMODE", "-f", missing));
                 Assert.True(WaitFor(() => answerer.Saw("Can't Open File")));
             }
             Assert.True(WaitFor(() => simulator.Text == missing)); // once the message is closed

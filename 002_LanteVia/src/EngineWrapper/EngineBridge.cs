@@ -389,7 +389,7 @@ namespace LanteVia.EngineWrapper
                 /* Update Indicator*/
                 Data.IndicatorViewForm.UpdateDataFromOutsideThread();
                 // The classic loop passes batch false, so batch-done handling is skipped here.
-                ManageRunningEvent(engineStatus, false);
+                ManageRunningEvent(ref engineStatus, false);
                 return;
             }
             else
@@ -452,7 +452,7 @@ namespace LanteVia.EngineWrapper
         /// Factory other thread
         /// </summary>
         /// <param name="engineStatus"></param>
-        private void ManageRunningEvent(M_IBENGINE_STATUS engineStatus, bool batch)
+        private void ManageRunningEvent(ref M_IBENGINE_STATUS engineStatus, bool batch)
         {
             OuputEventWrapper current = OuputEventWrapper.GetInstance();
             IBOuputEvent i = IBOuputEvent.GetInstance();
@@ -481,8 +481,7 @@ namespace LanteVia.EngineWrapper
                     {
                         Application.Exit();
                     }
-                    // engineStatus is passed by value here, so this assignment does not reach the
-                    // caller's loop.
+                    // engineStatus is passed by reference, so this ends the caller's loop.
                     engineStatus = M_IBENGINE_STATUS.FORCE_QUIT;
                 }
             }
@@ -509,7 +508,7 @@ namespace LanteVia.EngineWrapper
                 LoggerWrapper.DoLog();
                 // Unlike the classic loop, events are handled before the pause check, so batch
                 // completion is seen even when the step returns early.
-                ManageRunningEvent(engineStatus, true);
+                ManageRunningEvent(ref engineStatus, true);
 
                 if (Data.RenderingStopAsked || memState != M_PROGRAM_STATE.CHECK_LOADING)
                 {

@@ -2,6 +2,7 @@ using LanteVia.Vue.Material;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace LanteVia.EngineWrapper
 {
@@ -68,9 +69,9 @@ namespace LanteVia.EngineWrapper
         private void ChangeAlias(string aliasName)
         {
             string text = File.ReadAllText(FilePrefix + FilePath);
-            // Replaces every occurrence of the old alias anywhere in the file text, not only in
-            // the polygon line.
-            text = text.Replace(_aliasName, aliasName);
+            // Replaces every whitespace-delimited occurrence of the old alias in the file text,
+            // not only in the polygon line.
+            text = Regex.Replace(text, @"(?<!\S)" + Regex.Escape(_aliasName) + @"(?!\S)", aliasName.Replace("$", "$$"));
             File.WriteAllText(FilePrefix + FilePath, text);
             _aliasName = aliasName;
         }

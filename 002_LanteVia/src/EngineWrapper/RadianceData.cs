@@ -233,7 +233,7 @@ namespace LanteVia.EngineWrapper
         {
             bool hasBeenmodified = false;
             Material material = GetMaterialFromNameWithoutSuffixCheckValue(mat.Name, mat.Value);
-            if (material == null)
+            if (material == null && !_matFile.MaterialLib.MaterialDict.ContainsKey(mat.Name.Substring(mat.Name.LastIndexOf("-") + 1)))
             {
                 string nameWithoutPrefix = "";
                 string valueOfBelieveableSourceOfTruth = "";
@@ -249,8 +249,8 @@ namespace LanteVia.EngineWrapper
                 material.Name = nameWithoutPrefix;
                 material.Value = valueOfBelieveableSourceOfTruth.Replace(nameWithoutPrefix, prefixx);
                 material.MaterialLibId = mat.MaterialLibId;
-                // Keyed by the bare name, unlike the numbered keys from MatFile; Add throws if
-                // that bare key already exists.
+                // Keyed by the bare name, unlike the numbered keys from MatFile; a material whose
+                // bare key already exists is not added.
                 _matFile.MaterialLib.MaterialDict.Add(nameWithoutPrefix, material);
                 hasBeenmodified = true;
             }

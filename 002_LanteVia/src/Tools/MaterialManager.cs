@@ -614,7 +614,7 @@ namespace LanteVia.Tools
         public void ParseMaterialFile(string filePah)
         {
             // Comment lines are dropped; blank lines separate definitions. A last definition not
-            // followed by a blank line is never added.
+            // followed by a blank line is added after the loop.
             var fileData = File.ReadAllLines(filePah);
             int idebFileName = filePah.LastIndexOf("/") + 1;
             int iendFileName = filePah.LastIndexOf(".");
@@ -641,6 +641,9 @@ namespace LanteVia.Tools
                     tmp += line + "\n";
                 }
             }
+
+            if (tmp.Length != 0)
+                matFile.MaterialList.Add(tmp);
 
             _materialFileList.Add(matFile);
         }

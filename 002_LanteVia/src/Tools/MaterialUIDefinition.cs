@@ -480,7 +480,7 @@ namespace LanteVia.Tools
 
                         double spec = 0;
                         double rough = 0;
-                        double tspec = mtd / (mrd + mtd);
+                        double tspec = (mrd + mtd) > 0 ? mtd / (mrd + mtd) : 0;
                         double transRatio = (mrd + mtd) / (_reflectance + mrd + mtd);
                         double irrPlas = _reflectance / ((1 - _reflectance) * (1 - transRatio));
 

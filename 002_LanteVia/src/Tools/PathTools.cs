@@ -44,7 +44,7 @@ namespace LanteVia.Tools
         /// </summary>
         public static string HumanReadablePath(string path)
         {
-            string PathToDisplay = "";
+            string PathToDisplay = path;
 
             path = path.Replace('/', '\\');
             string[] pathInfo = path.Split('\\');
@@ -179,6 +179,8 @@ namespace LanteVia.Tools
                 else
                     md5.TransformBlock(contentBytes, 0, contentBytes.Length, contentBytes, 0);
             }
+            if (files.Count == 0)
+                md5.TransformFinalBlock(new byte[0], 0, 0);
 
             return BitConverter.ToString(md5.Hash).Replace("-", "").ToLower();
         }
@@ -205,6 +207,8 @@ namespace LanteVia.Tools
                 else
                     md5.TransformBlock(contentBytes, 0, contentBytes.Length, contentBytes, 0);
             }
+            if (files.Count == 0)
+                md5.TransformFinalBlock(new byte[0], 0, 0);
 
             return BitConverter.ToString(md5.Hash).Replace("-", "").ToLower();
         }

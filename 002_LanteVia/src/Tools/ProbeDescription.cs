@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Numerics;
 
 namespace LanteVia.Tools
@@ -18,8 +19,8 @@ namespace LanteVia.Tools
         public Vector3 SceneNormal;
 
         /// <summary>
-        /// Floats use ToString() with the current culture; under a culture whose decimal separator
-        /// is a comma, the output is not valid JSON.
+        /// Floats use ToString() with the invariant culture, so the decimal separator is always a
+        /// point and the output stays valid JSON.
         /// </summary>
         public string ToInstantFileString()
         {
@@ -29,24 +30,24 @@ namespace LanteVia.Tools
 
             output += space + "{" + "\n";
             output += space + @"    " + "\"LookPosition\": {" + "\n";
-            output += space + @"        " + "\"x\": " + LookPosition.X.ToString() + "," + "\n";
-            output += space + @"        " + "\"y\": " + LookPosition.Y.ToString() + "," + "\n";
-            output += space + @"        " + "\"z\": " + LookPosition.Z.ToString() + "\n";
+            output += space + @"        " + "\"x\": " + LookPosition.X.ToString(CultureInfo.InvariantCulture) + "," + "\n";
+            output += space + @"        " + "\"y\": " + LookPosition.Y.ToString(CultureInfo.InvariantCulture) + "," + "\n";
+            output += space + @"        " + "\"z\": " + LookPosition.Z.ToString(CultureInfo.InvariantCulture) + "\n";
             output += space + @"    " + "}," + "\n";
             output += space + @"    " + "\"LookDirection\": {" + "\n";
-            output += space + @"        " + "\"x\": " + LookDirection.X.ToString() + "," + "\n";
-            output += space + @"        " + "\"y\": " + LookDirection.Y.ToString() + "," + "\n";
-            output += space + @"        " + "\"z\": " + LookDirection.Z.ToString() + "\n";
+            output += space + @"        " + "\"x\": " + LookDirection.X.ToString(CultureInfo.InvariantCulture) + "," + "\n";
+            output += space + @"        " + "\"y\": " + LookDirection.Y.ToString(CultureInfo.InvariantCulture) + "," + "\n";
+            output += space + @"        " + "\"z\": " + LookDirection.Z.ToString(CultureInfo.InvariantCulture) + "\n";
             output += space + @"    " + "}," + "\n";
             output += space + @"    " + "\"ScenePosition\": {" + "\n";
-            output += space + @"        " + "\"x\": " + ScenePosition.X.ToString() + "," + "\n";
-            output += space + @"        " + "\"y\": " + ScenePosition.Y.ToString() + "," + "\n";
-            output += space + @"        " + "\"z\": " + ScenePosition.Z.ToString() + "\n";
+            output += space + @"        " + "\"x\": " + ScenePosition.X.ToString(CultureInfo.InvariantCulture) + "," + "\n";
+            output += space + @"        " + "\"y\": " + ScenePosition.Y.ToString(CultureInfo.InvariantCulture) + "," + "\n";
+            output += space + @"        " + "\"z\": " + ScenePosition.Z.ToString(CultureInfo.InvariantCulture) + "\n";
             output += space + @"    " + "}," + "\n";
             output += space + @"    " + "\"SceneNormal\": {" + "\n";
-            output += space + @"        " + "\"x\": " + SceneNormal.X.ToString() + "," + "\n";
-            output += space + @"        " + "\"y\": " + SceneNormal.Y.ToString() + "," + "\n";
-            output += space + @"        " + "\"z\": " + SceneNormal.Z.ToString() + "\n";
+            output += space + @"        " + "\"x\": " + SceneNormal.X.ToString(CultureInfo.InvariantCulture) + "," + "\n";
+            output += space + @"        " + "\"y\": " + SceneNormal.Y.ToString(CultureInfo.InvariantCulture) + "," + "\n";
+            output += space + @"        " + "\"z\": " + SceneNormal.Z.ToString(CultureInfo.InvariantCulture) + "\n";
             output += space + @"    " + "}" + "\n";
             // No trailing comma or newline; the caller adds them based on the object's position in
             // the list.

@@ -3,6 +3,7 @@ using LanteVia.Properties;
 using LanteVia.Tools.MultiLanguage;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Numerics;
 
@@ -42,12 +43,12 @@ namespace LanteVia.Tools
                         // Split() with no arguments splits on any whitespace, so repeated spaces
                         // give empty tokens and the parse fails.
                         string[] splittedLine = line.Split();
-                        probe.ScenePosition.X = float.Parse(splittedLine[0]);
-                        probe.ScenePosition.Y = float.Parse(splittedLine[1]);
-                        probe.ScenePosition.Z = float.Parse(splittedLine[2]);
-                        probe.SceneNormal.X = float.Parse(splittedLine[3]);
-                        probe.SceneNormal.Y = float.Parse(splittedLine[4]);
-                        probe.SceneNormal.Z = float.Parse(splittedLine[5]);
+                        probe.ScenePosition.X = float.Parse(splittedLine[0], CultureInfo.InvariantCulture);
+                        probe.ScenePosition.Y = float.Parse(splittedLine[1], CultureInfo.InvariantCulture);
+                        probe.ScenePosition.Z = float.Parse(splittedLine[2], CultureInfo.InvariantCulture);
+                        probe.SceneNormal.X = float.Parse(splittedLine[3], CultureInfo.InvariantCulture);
+                        probe.SceneNormal.Y = float.Parse(splittedLine[4], CultureInfo.InvariantCulture);
+                        probe.SceneNormal.Z = float.Parse(splittedLine[5], CultureInfo.InvariantCulture);
                         // The eye is placed one normal length off the surface, looking back at it.
                         // Example: position (0,0,0), normal (0,0,1) gives look position (0,0,1)
                         // and direction (0,0,-1).

@@ -204,25 +204,18 @@ namespace LanteVia.Vue.Browser
 				InitializeComponent();
 		}
 
-		/// <summary>
-		/// Cef.Shutdown runs only if this instance called Cef.Initialize.
-		/// </summary>
-		~BrowserUc()
-		{
-			if (_alreadyInit)
-			{
-				Cef.Shutdown();
-			}
-		}
-
 		public void InitializeChromium()
 		{
 			CefSettings settings = new CefSettings();
 			settings.CachePath = Data.CEFSHARP_CACHE_PATH;
 
-			// Cef.Initialize is process-wide and runs once per control that initializes; the
-			// settings must be ready before any browser is created.
-			Cef.Initialize(settings);
+			// Cef.Initialize is process-wide and runs once per process, with Cef.Shutdown at
+			// application exit; the settings must be ready before any browser is created.
+			if (Cef.IsInitialized != true)
+			{
+				Cef.Initialize(settings);
+				Application.ApplicationExit += (sender, e) => Cef.Shutdown();
+			}
 			chromeBrowser = new ChromiumWebBrowser(_url);
 			this.Controls.Add(chromeBrowser);
 

@@ -43,6 +43,8 @@ namespace LanteVia.Vue.Main
 
         private void FormClose(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             Data.BatchGenerationForm.Hide();
             // Cancelling the close keeps the single instance alive, so it can be shown again.
             e.Cancel = true;

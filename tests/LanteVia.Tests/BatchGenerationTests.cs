@@ -164,6 +164,11 @@ namespace LanteVia.Tests
             Ui(() => skies.CurrentCell = skies.Rows[1].Cells[0]);
             Ui(() => Call(window, "CopyPasteGenSkyDataGridView", skies, new KeyEventArgs(Keys.Delete)));
             Assert.Equal(2, Ui(() => skies.Rows.Count));
+            // On the empty row at the end, Ctrl+C and Delete do nothing.
+            Ui(() => skies.CurrentCell = skies.Rows[1].Cells[0]);
+            Ui(() => Call(window, "CopyPasteGenSkyDataGridView", skies, new KeyEventArgs(Keys.Control | Keys.C)));
+            Ui(() => Call(window, "CopyPasteGenSkyDataGridView", skies, new KeyEventArgs(Keys.Delete)));
+            Assert.Equal(2, Ui(() => skies.Rows.Count));
 
             using (var answerer = new DialogAnswerer(DialogResult.Yes))
             {
@@ -268,6 +273,16 @@ namespace LanteVia.Tests
             Assert.Equal(new[] { "points-002", "True", "False", "False" }, Row(views, 2));
             Ui(() => Field<Button>(window, "_resetViewsButton").PerformClick());
             Assert.Equal(new[] { "Entrance", "Desk" }, Ui(() => views.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToArray()));
+
+            // A file that is not a batch says it can't be opened, and the window is usable again.
+            string broken = Path.Combine(folder, "broken.dlsb");
+            File.WriteAllText(broken, "not a batch");
+            using (var answerer = new DialogAnswerer(DialogResult.OK))
+            {
+                Ui(() => Call(window, "ImportBatchFile", broken));
+                Assert.True(WaitFor(() => answerer.Saw("Can't Open File")));
+            }
+            Assert.True(WaitFor(() => Field<Button>(window, "_generateButton").Enabled));
         }
 
         [Fact]

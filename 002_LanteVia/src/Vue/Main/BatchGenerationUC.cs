@@ -1225,15 +1225,15 @@ namespace LanteVia.Vue.Main
                 (_genSkyDataGridView.Rows[nextRow].Cells[4] as DataGridViewTextBoxCell).Value = _copyRow;
 
             }
-            else if (e.Control & e.KeyCode == Keys.C  && ((_genSkyDataGridView.CurrentRow != null)) && (_genSkyDataGridView.CurrentRow.Cells[0] as DataGridViewTextBoxCell).Value.ToString() != "err")
+            else if (e.Control & e.KeyCode == Keys.C  && ((_genSkyDataGridView.CurrentRow != null)) && !_genSkyDataGridView.CurrentRow.IsNewRow && (_genSkyDataGridView.CurrentRow.Cells[0] as DataGridViewTextBoxCell).Value.ToString() != "err")
             {
 
                 DataGridViewTextBoxCell toSave = _genSkyDataGridView.CurrentRow.Cells[4] as DataGridViewTextBoxCell;
                 _copyRow = toSave.Value.ToString();
             }
-            // Delete removes the whole current row regardless of which cell is selected. Removing
-            // the uncommitted new row is not allowed by the grid and throws.
-            if (e.KeyCode == Keys.Delete && _genSkyDataGridView.CurrentRow != null)
+            // Delete removes the whole current row regardless of which cell is selected. The
+            // uncommitted new row is not removed, as the grid does not allow it.
+            if (e.KeyCode == Keys.Delete && _genSkyDataGridView.CurrentRow != null && !_genSkyDataGridView.CurrentRow.IsNewRow)
                 _genSkyDataGridView.Rows.Remove(_genSkyDataGridView.CurrentRow);
 
         }
@@ -1299,8 +1299,8 @@ namespace LanteVia.Vue.Main
             // batch period type.
             _lastSelectedPeriodType = periodType;
 
-            // Invoke blocks until the rows exist, so the loop below can index them. The cells
-            // themselves are written on whatever thread called this method.
+            // Invoke blocks until the rows exist and their cells are written, all on the UI
+            // thread.
             Data.MainForm.Invoke(new MethodInvoker(() =>
             {
                 _genSkyDataGridView.Rows.Clear();
@@ -1308,23 +1308,23 @@ namespace LanteVia.Vue.Main
                 {
                     _genSkyDataGridView.Rows.Add(nbRows);
                 }
+
+                //Print all generated sky in the datagridview
+                while (++currentRow < nbRows)
+                {
+                    // Rows are indexed from 0, so the grid's trailing placeholder row stays after the
+                    // data rows.
+                    DataGridViewRow row = _genSkyDataGridView.Rows[currentRow];
+                    string newSky = data[currentRow].GetSkyString();
+
+                    (row.Cells[0] as DataGridViewTextBoxCell).Value = data[currentRow].Month.ToString();
+                    (row.Cells[1] as DataGridViewTextBoxCell).Value = data[currentRow].Day.ToString();
+                    (row.Cells[2] as DataGridViewTextBoxCell).Value = data[currentRow].Hour.ToString();
+                    (row.Cells[3] as DataGridViewTextBoxCell).Value = data[currentRow].Minute.ToString();
+                    (row.Cells[4] as DataGridViewTextBoxCell).Value = newSky;
+                }
+                _genSkyDataGridView.ResumeLayout();
             }));
-
-            //Print all generated sky in the datagridview
-            while (++currentRow < nbRows)
-            {
-                // Rows are indexed from 0, so the grid's trailing placeholder row stays after the
-                // data rows.
-                DataGridViewRow row = _genSkyDataGridView.Rows[currentRow];
-                string newSky = data[currentRow].GetSkyString();
-
-                (row.Cells[0] as DataGridViewTextBoxCell).Value = data[currentRow].Month.ToString();
-                (row.Cells[1] as DataGridViewTextBoxCell).Value = data[currentRow].Day.ToString();
-                (row.Cells[2] as DataGridViewTextBoxCell).Value = data[currentRow].Hour.ToString();
-                (row.Cells[3] as DataGridViewTextBoxCell).Value = data[currentRow].Minute.ToString();
-                (row.Cells[4] as DataGridViewTextBoxCell).Value = newSky;
-            }
-            _genSkyDataGridView.ResumeLayout();
         }
 
         ///<summary> 
@@ -1520,8 +1520,8 @@ namespace LanteVia.Vue.Main
                 IBSkyLightParameter toAdd = new IBSkyLightParameter(currentSky);
                 parameterToImport.Add(toAdd);
             }
-            // This is called on the worker thread. UpdateSkyDataGridView marshals only the row
-            // clear and add, then fills the cells from the calling thread.
+            // This is called on the worker thread. UpdateSkyDataGridView marshals the row
+            // clear, add and cell filling to the UI thread.
             Data.BatchGenerationForm.UpdateSkyDataGridView(parameterToImport, batchdao.PeriodType);
             #endregion
         }
@@ -1531,12 +1531,20 @@ namespace LanteVia.Vue.Main
             LanteVia.Tools.Generic.WaitingForm waiter = new LanteVia.Tools.Generic.WaitingForm();
             DisableUI();
             waiter.Show();
-            // The UI stays disabled until the worker finishes. An exception in the import leaves
-            // the UI disabled and the waiting form open.
+            // The UI stays disabled until the worker finishes. An exception in the import is
+            // logged and reported, then the UI is re-enabled and the waiting form closed.
             waiter.StartWaiting();
             Thread runner = new Thread(() =>
             {
-                ThreadedBatchImport(filename);
+                try
+                {
+                    ThreadedBatchImport(filename);
+                }
+                catch (Exception ex)
+                {
+                    LoggerWrapper.PushLog(M_LOGTYPE.M_ERROR, ex.Message + ex.StackTrace + "\n\t can't open file: " + filename);
+                    Data.MainForm.Invoke(new MethodInvoker(() => Tools.ErrorMsgTools.CantOpenFileError()));
+                }
                 waiter.StopWaiting();
 
                 Data.MainForm.Invoke(new MethodInvoker(() => {

@@ -231,7 +231,7 @@ namespace LanteVia.Tests
             Ui(() =>
             {
                 var panel = Field<PerdiodComputationUc>(third, "_perdiodComputationUc");
-                Field<OpenFileDialog>(panel, "_fileDialog").FileName = WeatherTests.WriteEpw(folder, 3);
+                typeof(PerdiodComputationUc).GetField("_meteoFilePath", Private).SetValue(panel, WeatherTests.WriteEpw(folder, 3));
                 typeof(PerdiodComputationUc).GetField("_meteoFileReady", Private).SetValue(panel, true);
                 generate(third).PerformClick();
             });

@@ -49,8 +49,8 @@ namespace LanteVia.Vue.Main {
 			MultiLanguageTool multiLang = MultiLanguageTool.GetInstance();
 			this._meteoFilePath = "";
 			this._meteoFileReady = false;
-			// Reached from worker threads as well as the UI thread, since generation ends by
-			// calling this method.
+			// Runs on the UI thread; the generation workers end by calling it through
+			// Data.MainForm.Invoke.
 			this._meteoFileLabel.Text = multiLang.GetTranslateMsg(Resources.TL_Select_meteo_file);
 		}
 
@@ -392,9 +392,11 @@ namespace LanteVia.Vue.Main {
 					});
 				}
 
-				// This runs on the worker thread after either branch, so the selected weather file
-				// is forgotten whether or not generation succeeded.
-				this.CleanMeteoFileData();
+				// This runs after either branch, on the UI thread through Data.MainForm.Invoke, so
+				// the selected weather file is forgotten whether or not generation succeeded.
+				Data.MainForm.Invoke((MethodInvoker)delegate {
+					this.CleanMeteoFileData();
+				});
 			});
 			thread.Start();
 		}
@@ -427,7 +429,7 @@ namespace LanteVia.Vue.Main {
 			//need the meteo file to acces the data
 			if (this._meteoFileReady) {
 				//get the ciels
-				dataList = WeatherFileParser.GetGenSkyAssociateToWeatherFile(this._fileDialog.FileName, true);
+				dataList = WeatherFileParser.GetGenSkyAssociateToWeatherFile(this._meteoFilePath, true);
 
 				//create the filter and apply it.
 				filter = new SkyListFiler(periodType, keepNoEnergy, keepAltiBeloxZero, 7,
@@ -462,10 +464,10 @@ namespace LanteVia.Vue.Main {
 							});
 						}
 						else {
-							// The file name is read from the dialog on the worker thread; it must
-							// be set before the grid update so the batch screen pairs the skies
-							// with this file.
-							Data.BatchGenerationForm.MeteoFileName = this._fileDialog.SafeFileName;
+							// The file name is taken from the chosen path on the worker thread; it
+							// must be set before the grid update so the batch screen pairs the
+							// skies with this file.
+							Data.BatchGenerationForm.MeteoFileName = Path.GetFileName(this._meteoFilePath);
 							Data.BatchGenerationForm.UpdateSkyDataGridView(dataList, periodType);
 
 							//stop the waiting
@@ -484,7 +486,9 @@ namespace LanteVia.Vue.Main {
 
 						// Reached on both outcomes, so a second run needs the weather file to be
 						// selected again.
-						CleanMeteoFileData();
+						Data.MainForm.Invoke((MethodInvoker)delegate {
+							this.CleanMeteoFileData();
+						});
 					});
 					thread.Start();
 				}

@@ -226,7 +226,7 @@ namespace LanteVia.Vue.Material
         {
             // Guard against re-entry: the steps below change control values that would fire this
             // and the other handlers again.
-            if (_lockEvent == false)
+            if (_lockEvent == false && _uiMaterial != null)
             {
                 _lockEvent = true;
 
@@ -242,6 +242,8 @@ namespace LanteVia.Vue.Material
 
         void ChangeMaterialValue()
         {
+            if (_uiMaterial == null)
+                return;
             // Both controls allow 0..1 in 0.01 steps with six decimals, so each factor passed on
             // lies in [0, 1].
             double transmittanceFact = (double)_transmittanceFactNUD.Value;
@@ -268,7 +270,7 @@ namespace LanteVia.Vue.Material
 
         private void _colorPicker_ColorChanged(object sender, EventArgs e)
         {
-            if (_lockEvent == false)
+            if (_lockEvent == false && _uiMaterial != null)
             {
                 _lockEvent = true;
                 // Colour channels are scaled from bytes to [0, 1]; e.g. R = 128 gives 128 / 255.0

@@ -176,7 +176,7 @@ namespace LanteVia.Vue.Material
             // 
             // _materialDescriptionUC
             // 
-            this._materialDescriptionUC.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this._materialDescriptionUC.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this._materialDescriptionUC.BackColor = System.Drawing.SystemColors.AppWorkspace;
             this._materialDescriptionUC.Location = new System.Drawing.Point(3, 337);
             this._materialDescriptionUC.Name = "_materialDescriptionUC";
@@ -186,7 +186,7 @@ namespace LanteVia.Vue.Material
             // 
             // _materialTreeUC
             // 
-            this._materialTreeUC.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this._materialTreeUC.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this._materialTreeUC.BackColor = System.Drawing.SystemColors.AppWorkspace;
             this._materialTreeUC.Location = new System.Drawing.Point(4, 30);
             this._materialTreeUC.Name = "_materialTreeUC";

@@ -331,7 +331,7 @@ namespace LanteVia.Tests
                 Assert.Equal(new[] { "*", "True", "False", "wall", "radiance", "aluminium" }, Row(grid, 0));
                 Click(uc, "_cancelModificationButton");
             }
-            Assert.Equal(new[] { "", "True", "False", "wall", " --- ", "grey" }, Row(grid, 0));
+            Assert.Equal(new[] { "", "True", "True", "wall", " --- ", "grey" }, Row(grid, 0));
             Assert.False(Ui(() => Find<Button>(uc, "_applyMaterialModification").Enabled));
             Ui(() => Data.MaterialManagerForm.Hide());
         }

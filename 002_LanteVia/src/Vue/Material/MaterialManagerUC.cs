@@ -334,7 +334,7 @@ namespace LanteVia.Vue.Material
                             // row from it.
                             tag.Material = mat;
                             tag.Enable = geometry.IsEnabled;
-                            tag.Visible = true;
+                            tag.Visible = alias.Prefix != "HIDDEN";
                         }
                         else
                         {
@@ -446,9 +446,9 @@ namespace LanteVia.Vue.Material
             {
                 // Each material definition is written with its short name replaced by the full
                 // key. For example, with key "lib-glass", "glass" in the value becomes
-                // "lib-glass". Replace affects every occurrence of the short name in the value.
+                // "lib-glass". Only the name token of the definition is replaced.
                 string matNameTmp2 = val.Key.Substring(val.Key.LastIndexOf('-') + 1);
-                string matNameTmp = val.Value.Value.Replace(matNameTmp2, val.Key);
+                string matNameTmp = ReplaceMaterialName(val.Value.Value, matNameTmp2, val.Key);
                 matFileContent += matNameTmp + '\n';
             }
             rifFileContent += "material = " + radianceData.MaterialFile.FilePath + '\n';
@@ -499,6 +499,23 @@ namespace LanteVia.Vue.Material
             Data.MaterialManagerForm.Show();
         }
 
+        private static string ReplaceMaterialName(string value, string shortName, string fullName)
+        {
+            int pos = 0;
+            for (int token = 0; token < 3; token++)
+            {
+                while (pos < value.Length && char.IsWhiteSpace(value[pos])) pos++;
+                int start = pos;
+                while (pos < value.Length && !char.IsWhiteSpace(value[pos])) pos++;
+                if (token == 2 && value.Substring(start, pos - start) == shortName)
+                {
+                    return value.Substring(0, start) + fullName + value.Substring(pos);
+                }
+            }
+            int first = value.IndexOf(shortName, StringComparison.Ordinal);
+            return first < 0 ? value : value.Substring(0, first) + fullName + value.Substring(first + shortName.Length);
+        }
+
         private void _applyMaterialModification_Click(object sender, EventArgs e)
         {
             MultiLanguageTool ml = MultiLanguageTool.GetInstance();
@@ -521,8 +538,7 @@ namespace LanteVia.Vue.Material
         }
 
         /// <summary>
-        /// Restores Enable, the library and the material from each row tag under lock. The Visible
-        /// column is skipped and keeps its current value.
+        /// Restores Enable, Visible, the library and the material from each row tag under lock.
         /// </summary>
         private void CancelModification()
         {
@@ -536,7 +552,7 @@ namespace LanteVia.Vue.Material
                 DGVMatTag tag = row.Tag as DGVMatTag;
                 int cellIndex = -1;
                 ((DataGridViewCheckBoxCell)row.Cells[++cellIndex]).Value = tag.Enable;
-                ++cellIndex;
+                ((DataGridViewCheckBoxCell)row.Cells[++cellIndex]).Value = tag.Visible;
                 ((DataGridViewTextBoxCell)row.Cells[++cellIndex]).Value = tag.Geometry.FileName;
                 if (tag.Material != null)
                 {

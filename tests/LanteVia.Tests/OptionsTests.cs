@@ -184,6 +184,10 @@ namespace LanteVia.Tests
                         Assert.Equal(toCpu, engineOnCpu());
                         Assert.Equal(toCpu.ToString(), Setting(technique == "move" ? "move_technic" : "denoize_technic"));
                     }
+                    // A click on the radio already checked leaves the engine as it is.
+                    bool onCpu = engineOnCpu();
+                    Ui(() => Find<RadioButton>(form, "_" + technique + (onCpu ? "CPU" : "GPU") + "Radio").PerformClick());
+                    Assert.Equal(onCpu, engineOnCpu());
                 }
             }
             finally

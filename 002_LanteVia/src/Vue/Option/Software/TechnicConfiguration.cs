@@ -58,10 +58,15 @@ namespace LanteVia.Vue.Option.Software
 		}
 		/// <summary>
 		/// Wired to Click on both radios, so it runs on every click, even on the one that is
-		/// already checked. The engine is notified before the setting is saved.
+		/// already checked. The engine is notified, only when the selection differs from its
+		/// current state, before the setting is saved.
 		/// </summary>
 		private void SwitchMoveTech(object sender, EventArgs e)
 		{
+			if (this._moveCPURadio.Checked == (LanteVia.EngineWrapper.ViewWrapper.GetInstance().GetFastRenderingType() == IBRenderLib.M_FAST_RENDERING_TYPE.FAST_RENDERING_CPU))
+			{
+				return;
+			}
 			LanteVia.EngineWrapper.InputWrapper.GetInstance().PushSwitchMoveTech();
 			Configuration configuration = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap
 			{
@@ -73,6 +78,10 @@ namespace LanteVia.Vue.Option.Software
 		}
 		private void SwitchDenoizeTech(object sender, EventArgs e)
 		{
+			if (this._denoizerCPURadio.Checked == (LanteVia.EngineWrapper.ViewWrapper.GetInstance().GetDenoizingType() == IBRenderLib.M_DENOIZING_TYPE.DENOISING_TYPE_CPU))
+			{
+				return;
+			}
 			LanteVia.EngineWrapper.InputWrapper.GetInstance().PushSwitchDenoizeTech();
 			Configuration configuration = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap
 			{

@@ -119,6 +119,7 @@ namespace LanteVia.Vue.PaletteView {
           foreach (RenderingViewForm renderingViewForm in Data.RenderingViewFormList) {
             renderingViewForm.ChangeInformativePaletteName(autoGenPaletteName);
           }
+          baseData.RequirePaletteComputing(M_RENDERING_GOAL.E__COLORS);
           inputWrapper.PushAutoComputeEnergyPalette();
 
           // Blocks the UI thread in 100 ms steps until the engine raises E__PALETTES; if that

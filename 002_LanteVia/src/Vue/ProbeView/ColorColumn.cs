@@ -85,14 +85,14 @@ namespace LanteVia.Vue.ProbeView
             Rectangle colorBoxRect = new Rectangle();
             RectangleF stringRect = new RectangleF();
             this.GetDisplayLayout(cellBounds, ref colorBoxRect, ref stringRect);
-            if ((paintParts & DataGridViewPaintParts.Background) == DataGridViewPaintParts.Background)
+            if ((paintParts & DataGridViewPaintParts.Background) == DataGridViewPaintParts.Background && value is Color)
             {
-                // The brush is rebuilt from Value, while the label uses the value argument, so
-                // both come from the cell's own row.
-                this.UpdateColorValue();
+                // The brush and the label are both built from the value argument, so both come
+                // from the painted row.
+                Color cellValue = (Color)value;
+                this._colorValue = new SolidBrush(cellValue);
                 graphics.FillRectangle(this._colorValue, colorBoxRect);
                 graphics.DrawRectangle(Pens.Black, colorBoxRect);
-                Color cellValue = (Color)value;
                 graphics.DrawString(StringUtils.HexConverter(cellValue), cellStyle.Font, Brushes.Black, stringRect);
             }
         }

@@ -260,6 +260,15 @@ namespace LanteVia.Tests
                 Assert.True(WaitFor(() => offset.SelectedIndex == 1));
             }
             Assert.Equal(count + 1, captions().Length);
+
+            // Cancelled, the popup leaves the stored offset selected, not the add entry.
+            using (var answerer = new DialogAnswerer(DialogResult.Cancel))
+            {
+                UiLater(() => offset.SelectedIndex = count);
+                Assert.True(WaitFor(() => answerer.Seen.Count > 0));
+            }
+            Assert.True(WaitFor(() => offset.SelectedIndex == 1));
+            Assert.Equal(count + 1, captions().Length);
         }
 
         [Fact]

@@ -182,7 +182,7 @@ namespace LanteVia.Vue.ProbeView
                 // Later calls must not overwrite a size the user has typed since then.
                 var confMap = new ExeConfigurationFileMap { ExeConfigFilename = Data.APP_CONFIG_PATH };
                 var config = ConfigurationManager.OpenMappedExeConfiguration(confMap, ConfigurationUserLevel.None);
-                float probe_size_ref = float.Parse(config.AppSettings.Settings[Properties.Resources.CONFIG_PROBE_SIZE].Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                float probe_size_ref = float.Parse(config.AppSettings.Settings[Properties.Resources.CONFIG_PROBE_SIZE].Value, System.Globalization.CultureInfo.InvariantCulture);
 
                 // The flag is raised around the Text assignment so that
                 // ProbeChangeSizeApplyConfiguration, which checks it, returns without pushing a
@@ -508,6 +508,7 @@ namespace LanteVia.Vue.ProbeView
             DialogResult result = pop.ShowDialog();
             if (result != DialogResult.OK)
             {
+                _gridOffsetComboBox.SelectedIndex = Data.AdvanceUserConfig.UserConfiguration.ProbeGridOffsetConfiguration.SelectedIndex;
                 return;
             }
 

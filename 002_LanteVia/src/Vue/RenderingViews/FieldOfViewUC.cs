@@ -333,7 +333,7 @@ namespace LanteVia.Vue.RenderingViews
 
 
             //calcul du zoom
-            float val = (float)(min - zMin) / (float)(zMax - diff);
+            float val = (zMax - diff) == 0 ? 0f : (float)(min - zMin) / (float)(zMax - diff);
             // Inverted so narrower angles give a higher zoom. With h=300, v=300:
             // (300-50)/(1550-0)=0.161, giving 0.839. With h=600, v=300: 250/1250=0.2, giving 0.8.
             val = 1 - val;
@@ -428,8 +428,8 @@ namespace LanteVia.Vue.RenderingViews
             int diff = trMax.Value - min;
 
             //initial zoom
-            float zoom = _initialZoom;
-            // Scales by the stored _initialZoom as it is, not by the zoom bar position.
+            float zoom = 1.0f - _initialZoom;
+            // Scales by the inverted stored _initialZoom, not by the zoom bar position.
             float valMin = (float)(trMin.Maximum - diff) * zoom;
             float valMax = valMin + diff;
 

@@ -651,13 +651,14 @@ namespace LanteVia.Vue.RenderingViews
 
                 // With a square base resolution, the two square-fisheye entries (index 2 and 3)
                 // mean the same as plain fisheye, so the selection is forced back to index 1.
-                // Setting SelectedIndex here raises SelectedIndexChanged again, and that nested
-                // call runs with index 1.
+                // Setting SelectedIndex here raises SelectedIndexChanged again; that nested call
+                // runs with index 1, and this one stops.
                 if (Data.RenderingBaseWidth == Data.RenderingBaseHeight)
                 {
                     if (_cameraTypeComboBox.SelectedIndex == 2 || _cameraTypeComboBox.SelectedIndex == 3)
                     {
                         _cameraTypeComboBox.SelectedIndex = 1;
+                        return;
                     }
                 }
 

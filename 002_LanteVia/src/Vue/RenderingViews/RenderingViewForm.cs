@@ -81,14 +81,15 @@ namespace LanteVia.Vue.RenderingViews
         private static extern IntPtr SendMessage( IntPtr hWnd, Int32 Msg, IntPtr wParam, IntPtr lParam );
 
         /// <summary>
-        /// Forwards mouse wheel messages (vertical and horizontal) to the engine window and
-        /// consumes them, so scrolling always reaches the rendered view instead of whichever
-        /// control has focus. Because the filter is added per form and never removed, every open
-        /// view intercepts these messages application-wide.
+        /// Forwards mouse wheel messages (vertical and horizontal) to the engine window when the
+        /// pointer is over it and consumes them, so scrolling reaches the rendered view under the
+        /// pointer instead of whichever control has focus. The filter is removed when the form
+        /// is closed.
         /// </summary>
         public bool PreFilterMessage( ref Message m )
         {
-            if( m.Msg == 0x020A || m.Msg == 0x020E )
+            if( ( m.Msg == 0x020A || m.Msg == 0x020E ) && !IsDisposed &&
+                WindowFromPoint( Cursor.Position ) == RenderingControl.RenderingControl.EngineHandle )
             {
                 SendMessage( RenderingControl.RenderingControl.EngineHandle, m.Msg, m.WParam, m.LParam );
 
@@ -135,6 +136,12 @@ namespace LanteVia.Vue.RenderingViews
         ~RenderingViewForm()
         {
             _associateViews = null;
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Application.RemoveMessageFilter( this );
+            base.OnFormClosed(e);
         }
 
         private void ComputeMinimumSize()

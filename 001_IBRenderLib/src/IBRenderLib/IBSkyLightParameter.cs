@@ -45,8 +45,8 @@ namespace IBRenderLib
         private bool _errorDetected;
 
         /// <summary>
-        /// Frees only owned memory and does not clear the pointer, so a double dispose of an owned
-        /// object would free twice.
+        /// Frees only owned memory. The pointer is cleared afterwards, so a second dispose does
+        /// nothing.
         /// </summary>
         private void BP_ReleaseAllocatedMemory()
         {
@@ -57,6 +57,7 @@ namespace IBRenderLib
                 {
                     Module1.SkyLightParameter_Destruct(native);
                     Module1.delete((void*)native, 192ul);
+                    _skyLightParameter = null;
                 }
             }
             GC.KeepAlive(this);

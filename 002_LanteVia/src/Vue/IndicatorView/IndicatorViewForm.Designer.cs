@@ -220,6 +220,8 @@ namespace LanteVia.Vue.IndicatorView
         private void FormClose(object sender, FormClosingEventArgs e)
         {
             this.ForceComputationStop();
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             Data.IndicatorViewForm.Hide();
             e.Cancel = true;
         } // FormClose

@@ -50,6 +50,8 @@ namespace LanteVia.Vue.Main
 
         private void FormClose(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             Data.BatchLoadingForm.Hide();
             e.Cancel = true;
         }

@@ -42,6 +42,8 @@ namespace LanteVia.Vue.Main
 
         private void FormClose(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             // Closing is cancelled and the window is only hidden, so the same instance can show
             // the next load.
             Data.LoadingForm.Hide();

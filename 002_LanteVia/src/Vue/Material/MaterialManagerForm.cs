@@ -32,6 +32,8 @@ namespace LanteVia.Vue.Material
         /// </summary>
         private void FormClose(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             Data.MaterialManagerForm.Hide();
             e.Cancel = true;
         }

@@ -233,6 +233,8 @@ namespace LanteVia.Vue.ProbeView
         /// </summary>
         private void FormClose(Object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             Data.ProbeViewForm.Hide();
             e.Cancel = true;
         }

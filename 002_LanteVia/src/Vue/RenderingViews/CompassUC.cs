@@ -101,20 +101,20 @@ namespace LanteVia.Vue.RenderingViews
 			// text.
 			Size size = this.Parent.Size;
 			int width = size.Width;
-			int num = width / 8;
-			int num2 = 0;
-			int num3 = 0;
+			int labelSpacing = width / 8;
+			int labelIndex = 0;
+			int textWidth = 0;
 			Graphics graphics = this.CreateGraphics();
 			this._compassTextBox.Text = "";
-			while (num3 <= width)
+			while (textWidth <= width)
 			{
 				SizeF sizeF = default(SizeF);
 				string text = "";
 				// A label is placed only once the text has reached that label's slot; between
 				// slots, separators pad the line.
-				if (num2 * num <= num3)
+				if (labelIndex * labelSpacing <= textWidth)
 				{
-					switch (num2)
+					switch (labelIndex)
 					{
 					case 0:
 						text = _constNorth;
@@ -145,7 +145,7 @@ namespace LanteVia.Vue.RenderingViews
 						text = _constSeparator;
 						break;
 					}
-					num2++;
+					labelIndex++;
 				}
 				else
 				{
@@ -155,7 +155,7 @@ namespace LanteVia.Vue.RenderingViews
 				// The width is measured on the whole accumulated string, so the loop ends on
 				// rendered width, not character count; the Graphics object is never disposed here.
 				sizeF = graphics.MeasureString(this._compassTextBox.Text, this._compassTextBox.Font);
-				num3 = (int)Math.Ceiling(sizeF.Width);
+				textWidth = (int)Math.Ceiling(sizeF.Width);
 			}
 		}
 

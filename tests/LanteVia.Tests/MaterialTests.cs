@@ -14,7 +14,7 @@ using static LanteVia.Tests.ProgramSession;
 
 namespace LanteVia.Tests
 {
-    /// <summary>Windows > Material: libraries, material description, the project's layers, previews (J26, J30).</summary>
+    /// <summary>Windows > Material: libraries, material description, the project's layers, previews.</summary>
     [Collection("Program")]
     public class MaterialTests
     {

@@ -14,7 +14,7 @@ using static LanteVia.Tests.ProgramSession;
 
 namespace LanteVia.Tests
 {
-    /// <summary>The rendering views and their toolbars (J20), Windows ▸ decorator / reorganise / Add view (J21).</summary>
+    /// <summary>The rendering views and their toolbars, Windows ▸ decorator / reorganise / Add view.</summary>
     [Collection("Program")]
     public class ViewTests
     {

@@ -236,18 +236,18 @@ namespace LanteVia.EngineWrapper
             if (material == null && !_matFile.MaterialLib.MaterialDict.ContainsKey(mat.Name.Substring(mat.Name.LastIndexOf("-") + 1)))
             {
                 string nameWithoutPrefix = "";
-                string valueOfBelieveableSourceOfTruth = "";
-                string prefixx = "";
+                string valueWithBareName = "";
+                string prefixedName = "";
 
                 nameWithoutPrefix = mat.Name.Substring(mat.Name.LastIndexOf("-") + 1);
-                valueOfBelieveableSourceOfTruth = mat.Value.Replace(mat.Name, nameWithoutPrefix);
+                valueWithBareName = mat.Value.Replace(mat.Name, nameWithoutPrefix);
                 material = new Material();
                 // Uses the current entry count as the numeric prefix; with 5 entries, "wood"
                 // becomes "5-wood".
-                prefixx = _matFile.MaterialLib.MaterialDict.Count().ToString() + "-" + nameWithoutPrefix;
+                prefixedName = _matFile.MaterialLib.MaterialDict.Count().ToString() + "-" + nameWithoutPrefix;
 
                 material.Name = nameWithoutPrefix;
-                material.Value = valueOfBelieveableSourceOfTruth.Replace(nameWithoutPrefix, prefixx);
+                material.Value = valueWithBareName.Replace(nameWithoutPrefix, prefixedName);
                 material.MaterialLibId = mat.MaterialLibId;
                 // Keyed by the bare name, unlike the numbered keys from MatFile; a material whose
                 // bare key already exists is not added.

@@ -233,13 +233,12 @@ namespace LanteVia.EngineWrapper
         {
             bool hasBeenmodified = false;
             Material material = GetMaterialFromNameWithoutSuffixCheckValue(mat.Name, mat.Value);
-            if (material == null && !_matFile.MaterialLib.MaterialDict.ContainsKey(mat.Name.Substring(mat.Name.LastIndexOf("-") + 1)))
+            string nameWithoutPrefix = mat.Name.Substring(mat.Name.LastIndexOf("-") + 1);
+            if (material == null && !_matFile.MaterialLib.MaterialDict.ContainsKey(nameWithoutPrefix))
             {
-                string nameWithoutPrefix = "";
                 string valueWithBareName = "";
                 string prefixedName = "";
 
-                nameWithoutPrefix = mat.Name.Substring(mat.Name.LastIndexOf("-") + 1);
                 valueWithBareName = mat.Value.Replace(mat.Name, nameWithoutPrefix);
                 material = new Material();
                 // Uses the current entry count as the numeric prefix; with 5 entries, "wood"

@@ -334,24 +334,28 @@ namespace LanteVia.Tests
                 UiLater(() => { Call(panel, "_dgpLimitDataGridView_CellClick", dgp, new DataGridViewCellEventArgs(2, 1)); picked = true; });
                 Assert.True(WaitFor(() => picked));
             }
+            // Deleting the limit row (0.45) makes the first row the limit.
+            Ui(() => { dgp.CurrentCell = dgp.Rows[2].Cells[1]; Call(panel, "_dgpLimitDataGridView_KeyUp", dgp, new KeyEventArgs(Keys.Delete)); });
+            Assert.Equal(new[] { "True", "0.35" }, Row(dgp, 0).Take(2));
 
             Ui(() => Field<Button>(panel, "_saveButton").PerformClick());
             Assert.False(Ui(() => form.Visible));
+            Assert.DoesNotContain(form, Ui(() => Data.CALROREXFormList.ToArray()));
             Assert.True(Ui(() => Field<Button>(window, "_generateButton").Enabled));
             var saved = new AnalyserParameter();
             saved.LoadFile("parameter.js", "var");
             Assert.Equal("'rgb(10,20,30)'", saved.CDGPStepValueAndColor["0.60"]);
-            Assert.Equal(5, saved.CDGPStepValueAndColor.Count);
+            Assert.Equal(new[] { "0.35", "0.40", "0.50", "0.60" }, saved.CDGPStepValueAndColor.Keys);
             Assert.Equal("'RGB(0,0,0)'", saved.CDGPStepValueAndColor["0.40"]);
-            Assert.Contains("0.07", saved.CDGPTimeExceedValueAndColor.Keys);
+            Assert.Equal(new[] { "0.07", "0.10" }, saved.CDGPTimeExceedValueAndColor.Keys);
             Assert.Equal(0.1f, saved.CDGPEXCEED, 3);
-            Assert.Equal(0.45f, saved.CDGPNOK, 3);
+            Assert.Equal(0.35f, saved.CDGPNOK, 3);
 
             // Reset brings back the defaults, which Save writes over the file.
             Ui(() => Field<Button>(window, "_changeExportResultParameter").PerformClick());
             form = Ui(() => Application.OpenForms.OfType<AnalyserResultParameterForm>().Last(f => f.Visible));
             panel = Field<AnalyserResultParameterUC>(form, "analyserResultParameterUC1");
-            Assert.Equal(5, Ui(() => Field<DataGridView>(panel, "_dgpLimitDataGridView").Rows.Count));
+            Assert.Equal(4, Ui(() => Field<DataGridView>(panel, "_dgpLimitDataGridView").Rows.Count));
             Ui(() => Field<Button>(panel, "_resetParametersButton").PerformClick());
             Assert.Equal(4, Ui(() => Field<DataGridView>(panel, "_dgpLimitDataGridView").Rows.Count));
             Assert.Equal(new[] { "0.45", "5 %" }, Ui(() => new[] { Field<TextBox>(panel, "_maxDgpValueTextBox").Text, Field<Control>(panel, "_timeLimitValue").Text }));

@@ -113,6 +113,8 @@ namespace LanteVia.Tests
             Assert.True(Ui(() => Data.BrowserForm.Visible));
             string address = Ui(() => Data.BrowserForm.Controls.OfType<BrowserUc>().Single().chromeBrowser.Address);
             Assert.Equal("file:///" + results + "analyser.html?lang=" + MultiLanguageTool.GetInstance().ActualCulture, address);
+            // The page's cross-domain security keeps it from reading other files and origins.
+            Assert.Equal(CefSharp.CefState.Disabled, Ui(() => Data.BrowserForm.Controls.OfType<BrowserUc>().Single().chromeBrowser.BrowserSettings.UniversalAccessFromFileUrls));
             Assert.False(Ui(() => done.Visible));
             Ui(() => Data.BrowserForm.Hide());
         }

@@ -170,14 +170,14 @@ namespace LanteVia.Tests
             var uc = OpenManager(WriteProject());
             var tree = Find<TreeView>(uc, "_materialTree");
             string lib = Unique("lib"), renamed = lib + "b";
-            using (var answers = new Answerer(lib, lib, null, "", "red", "red", null, renamed, "red", null))
+            using (var answers = new Answerer(lib, lib, null, "", "re d", "red", null, renamed, "red", null))
             {
                 // A new library; the same name again is refused.
                 Click(uc, "_addLibraryButton");
                 Assert.Equal("user", Json()[lib].Attribute["type"]);
                 Click(uc, "_addLibraryButton");
                 Assert.Equal(1, answers.Count("Material library already exist"));
-                // A material in it: an empty name asks again, an existing one is refused.
+                // A material in it: an empty name asks again, a space is dropped, an existing name is refused.
                 Select(tree, lib);
                 Click(uc, "_addButton");
                 Assert.Equal("void plastic red\n0\n0\n5 0.4 0.4 0.4 0 0\n", Json()[lib].MaterialDict["red"].Value);
@@ -227,6 +227,9 @@ namespace LanteVia.Tests
             var uc = OpenManager(WriteProject());
             string preview = SelectAndPreview(uc, lib, "paint");
             Assert.True(File.Exists(preview));
+            // A language change retranslates the window that shows the material.
+            Assert.True(Ui(() => LanteVia.Tools.MultiLanguage.MultiLanguageTool.GetInstance().ChangeCultureFromValue("en-EN")));
+            Assert.Equal(lib, Ui(() => Find<Label>(uc, "_materialLibNameLabel").Text));
             var text = Find<RichTextBox>(uc, "_materialDefinitionTextBox");
             var basic = Find<BasicMaterialDefinitionUC>(uc, "_interactivDefinitionUc");
             Assert.Equal(0.5m, Ui(() => Find<NumericUpDown>(basic, "_reflectanceFactNUD").Value));
@@ -272,7 +275,7 @@ namespace LanteVia.Tests
         [Fact]
         public void ApplyWritesTheLayersToTheRifAndMaterialFileAndReopensTheProject()
         {
-            string lib = Unique("lib"), mat = Unique("m");
+            string lib = Unique("lib"), mat = "plastic"; // named as its type
             Start();
             Ui(() =>
             {
@@ -301,8 +304,9 @@ namespace LanteVia.Tests
                 string materials = File.ReadAllText(Path.Combine(model, "materials.rad"));
                 Assert.Contains("void plastic 0-grey\n0\n0\n5 0.5 0.5 0.5 0 0\n", materials);
                 Assert.Contains("\nHIDDEN alias wall 0-grey\n", materials);
-                Assert.Contains("\nvoid alias floor ", materials);
-                Assert.Contains("5 0.8 0.1 0.1 0 0", materials);
+                // The floor's alias names the library material as the file defines it.
+                Assert.Contains("\nvoid plastic 1-plastic\n0\n0\n5 0.8 0.1 0.1 0 0\n", materials);
+                Assert.Contains("\nvoid alias floor 1-plastic\n", materials);
                 // Disabling the floor comments its scene line out.
                 SelectRow(grid, 1);
                 Click(uc, "_disableButton");
@@ -347,7 +351,7 @@ namespace LanteVia.Tests
                 var library = new MaterialLibrary { Name = lib, Id = mm.GetNewLibId() };
                 library.Attribute.Add("type", "user");
                 mm.AddMaterialLib(lib, library);
-                foreach (string name in new[] { "first", "second" })
+                foreach (string name in new[] { "first", "second", "third" })
                     mm.AddMaterialToLib(new Material { Name = name, MaterialLibId = library.Id, Value = "void plastic " + name + "\n0\n0\n5 0.5 0.5 0.5 0 0\n" }, library);
                 return mm.GetMaterialPicPath(library.MaterialDict["first"]);
             });
@@ -364,7 +368,21 @@ namespace LanteVia.Tests
                 Select(tree, lib, "second");
                 System.Threading.Thread.Sleep(500);
             });
-            WaitForPreview(Find<MaterialDescriptionUC>(uc, "_materialDescriptionUC"), "second");
+            var description = Find<MaterialDescriptionUC>(uc, "_materialDescriptionUC");
+            WaitForPreview(description, "second");
+
+            // Apply while the preview is handed on: the edited material is still rendered again and written.
+            string third = Ui(() => MaterialManager.GetInstance().GetMaterialPicPath(MaterialManager.GetInstance().GetMaterialLib(lib).MaterialDict["third"]));
+            Ui(() =>
+            {
+                Select(tree, lib, "third");
+                for (DateTime end = DateTime.Now.AddSeconds(40); !File.Exists(third) && DateTime.Now < end;)
+                    System.Threading.Thread.Sleep(50);
+                System.Threading.Thread.Sleep(500);
+                Find<RichTextBox>(description, "_materialDefinitionTextBox").Text = "void plastic third\n0\n0\n5 0.2 0.2 0.2 0 0\n";
+                Find<Button>(description, "_applyModificationButton").PerformClick();
+            });
+            Assert.True(WaitFor(() => Json()[lib].MaterialDict["third"].Value.Contains("5 0.2 0.2 0.2 0 0"), 30000));
             Ui(() => Data.MaterialManagerForm.Hide());
             Ui(() => MaterialManager.GetInstance().RemoveMaterialLib(lib));
         }

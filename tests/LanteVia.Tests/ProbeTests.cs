@@ -297,6 +297,29 @@ namespace LanteVia.Tests
             }
             var saved = JObject.Parse(File.ReadAllText(path));
             Assert.Equal(new[] { 0f, 0.75f, 0.8f, 0.85f, 0.9f, 1f, 1.1f }, saved["ProbeGridOffsetConfiguration"]["OffsetArray"].Select(o => (float)o["OffsetValue"]).ToArray());
+
+            // An offset added after the reset is not among the defaults of the next reset.
+            utils.UserConfiguration.ProbeGridOffsetConfiguration.AddElement(new ProbeOffsetSection("0.05 m", 0.05f));
+            utils.ResetToDefault();
+            Assert.Equal(7, utils.UserConfiguration.ProbeGridOffsetConfiguration.OffsetArray.Count);
+        }
+
+        [Fact]
+        public void ALockedProbeWindowTakesNoUpdateFromTheEngineUntilUnlocked()
+        {
+            OpenProbeWindow();
+            var form = Data.ProbeViewForm;
+            var ending = typeof(LanteVia.Vue.ProbeView.ProbeViewForm).GetField("_updateEndingTimestamp", BindingFlags.NonPublic | BindingFlags.Instance);
+            Ui(() => form.LockProbeUpdate());
+            System.Threading.Thread.Sleep(200);
+            Ui(() => ending.SetValue(form, 0L));
+            // The engine goes on calling long after the throttle delay of the last update.
+            for (int i = 0; i < 3; i++)
+                form.UpdateDataFromOutsideThread();
+            System.Threading.Thread.Sleep(500);
+            Assert.Equal(0L, Ui(() => (long)ending.GetValue(form)));
+            Ui(() => form.UnlockProbeUpdate());
+            Assert.True(WaitFor(() => (long)ending.GetValue(form) != 0L));
         }
 
         [Fact]

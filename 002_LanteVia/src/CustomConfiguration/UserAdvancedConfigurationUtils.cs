@@ -143,9 +143,9 @@ namespace LanteVia.CustomConfiguration
 
         public void ResetToDefault()
         {
-            // Assigns the same default object, so later edits to UserConfiguration also change
-            // DefaultConfiguration.
-            this.UserConfiguration = DefaultConfiguration;
+            // Assigns a copy of the defaults, so later edits to UserConfiguration leave
+            // DefaultConfiguration as it was built.
+            this.UserConfiguration = JsonConvert.DeserializeObject<UserConfiguration>(JsonConvert.SerializeObject(DefaultConfiguration));
             SaveConfigutation();
         }
     }

@@ -246,11 +246,12 @@ namespace LanteVia.EngineWrapper
                 prefixedName = _matFile.MaterialLib.MaterialDict.Count().ToString() + "-" + nameWithoutPrefix;
 
                 material.Name = nameWithoutPrefix;
-                material.Value = valueWithBareName.Replace(nameWithoutPrefix, prefixedName);
+                // As for the entries MatFile reads, the text keeps the bare name and the key is
+                // the numbered name, which the written material file puts in place of the bare one.
+                material.Value = valueWithBareName;
                 material.MaterialLibId = mat.MaterialLibId;
-                // Keyed by the bare name, unlike the numbered keys from MatFile; a material whose
-                // bare key already exists is not added.
-                _matFile.MaterialLib.MaterialDict.Add(nameWithoutPrefix, material);
+                // A material whose bare key already exists is not added.
+                _matFile.MaterialLib.MaterialDict.Add(prefixedName, material);
                 hasBeenmodified = true;
             }
 

@@ -23,6 +23,8 @@ namespace LanteVia.Tools.Generic
             this.KeyUp += CALROREXKeyUp;
 
             Application.AddMessageFilter(this);
+            // A disposed form leaves the list and stops filtering messages.
+            this.Disposed += (sender, e) => { Data.CALROREXFormList.Remove(this); Application.RemoveMessageFilter(this); };
         }
 
         /// <summary>
@@ -97,6 +99,26 @@ namespace LanteVia.Tools.Generic
                     (control as IDLSUserControlFunc).SpecificTranslation();
                 }
 
+                // A menu strip or a grid placed directly on the form is translated as in a child
+                // control.
+                if (control is MenuStrip)
+                {
+                    foreach (ToolStripItem toolStripItem in (control as MenuStrip).Items)
+                    {
+                        TranslateToolStripItem(toolStripItem);
+                    }
+                }
+                if (control is DataGridView)
+                {
+                    foreach (DataGridViewColumn col in (control as DataGridView).Columns)
+                    {
+                        if (col.Tag != null)
+                        {
+                            TranslateDataGridColumn(col);
+                        }
+                    }
+                }
+
                 if (control is ComboBox)
                 {
                     var combo = control as ComboBox;
@@ -107,14 +129,14 @@ namespace LanteVia.Tools.Generic
                         foreach (dynamic item in combo.Items)
                         {
                             // Items that have no Tag or Name member throw at run time through
-                            // dynamic binding and are dropped from the rebuilt list.
+                            // dynamic binding and are kept in the rebuilt list as they are.
                             try
                             {
                                 var translate = MultiLanguageTool.GetInstance().GetTranslateMsg(item.Tag.ToString());
                                 item.Name = translate;
                                 translatedComboItems.Add(item);
                             }
-                            catch (Exception) { }
+                            catch (Exception) { translatedComboItems.Add(item); }
                         }
 
                         // When the items come from a DataSource, the Items collection cannot be
@@ -193,9 +215,9 @@ namespace LanteVia.Tools.Generic
         {
             foreach (Control control in parent.Controls)
             {
-                // The casts assume that a non-null Tag is a string; a Tag of any other type throws
-                // InvalidCastException.
-                if (control.Tag != null && (string)control.Tag != "" && (string)control.Tag != "NOTRANSLATION")
+                // Only a string Tag names a translation; a control whose Tag holds other data,
+                // such as the material description, is left as it is.
+                if (control.Tag is string && (string)control.Tag != "" && (string)control.Tag != "NOTRANSLATION")
                 {
                     TranslateControl(control);
                 }
@@ -250,7 +272,7 @@ namespace LanteVia.Tools.Generic
                                 item.Name = translate;
                                 translatedComboItems.Add(item);
                             }
-                            catch (Exception) { }
+                            catch (Exception) { translatedComboItems.Add(item); }
                         }
 
                         if (combo.DataSource == null)

@@ -225,9 +225,11 @@ namespace LanteVia.Vue.Browser
 
 			try
 			{
-				// Both file-URL access settings follow the single CrossDomainSecurity value.
-				browserSettings.FileAccessFromFileUrls = CrossDomainSecurity;
-				browserSettings.UniversalAccessFromFileUrls = CrossDomainSecurity;
+				// Both file-URL access settings are the opposite of the single CrossDomainSecurity
+				// value: with the security enabled, a file page reads no other file or origin.
+				CefState fileUrlAccess = CrossDomainSecurity == CefState.Enabled ? CefState.Disabled : CrossDomainSecurity == CefState.Disabled ? CefState.Enabled : CefState.Default;
+				browserSettings.FileAccessFromFileUrls = fileUrlAccess;
+				browserSettings.UniversalAccessFromFileUrls = fileUrlAccess;
 				browserSettings.WebSecurity = WebSecurity;
 				browserSettings.WebGl = WebGL;
 				browserSettings.ApplicationCache = ApplicationCache;

@@ -300,7 +300,9 @@ namespace LanteVia.Vue.Main
         /// Tries the delete DGV row.
         /// </summary>
         /// <param name="dgv">The DGV.</param>
-        void TryDeleteDGVRow(DataGridView dgv)
+        /// <param name="removeEntry">Removes the parameter entry of the value shown in the row.</param>
+        /// <param name="radioButtonChanged">Takes the checked row's value as the reference.</param>
+        void TryDeleteDGVRow(DataGridView dgv, Action<string> removeEntry, Func<bool> radioButtonChanged)
         {
             // A delete is only allowed while more than two rows exist, so each list always keeps
             // at least two entries.
@@ -315,12 +317,17 @@ namespace LanteVia.Vue.Main
                     if ((bool)dgv.CurrentRow.Cells[0].Value)
                         toSetDefaultPos = true;
 
+                    removeEntry(dgv.CurrentRow.Cells[1].Value.ToString());
                     dgv.Rows.Remove(dgv.CurrentRow);
 
                     // If the reference row was deleted, the first remaining row becomes the
                     // reference so that one row always stays checked.
                     if (toSetDefaultPos)
+                    {
                         (dgv.Rows[0].Cells[0].Value) = true;
+                        dgv.CurrentCell = dgv.Rows[0].Cells[0];
+                        radioButtonChanged();
+                    }
                 }
             }
             else
@@ -334,8 +341,9 @@ namespace LanteVia.Vue.Main
         /// <param name="e">The <see cref="KeyEventArgs"/> instance containing the event data.</param>
         void _timeLimitDataGridView_KeyUp(object sender, KeyEventArgs e)
         {
+            // The row shows the fraction key as a percentage, e.g. "7 %" for "0.07".
             if (e.KeyCode == Keys.Delete)
-                TryDeleteDGVRow(_timeLimitDataGridView);
+                TryDeleteDGVRow(_timeLimitDataGridView, value => _currentParamter.CDGPTimeExceedValueAndColor.Remove((float.Parse(value.Replace(" %", ""), CultureInfo.GetCultureInfo("en-US")) / 100).ToString("0.00", CultureInfo.GetCultureInfo("en-US"))), TimeRadioButtonChanged);
         }
 
         /// <summary>
@@ -346,7 +354,7 @@ namespace LanteVia.Vue.Main
         void _dgpLimitDataGridView_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
-                TryDeleteDGVRow(_dgpLimitDataGridView);
+                TryDeleteDGVRow(_dgpLimitDataGridView, value => _currentParamter.CDGPStepValueAndColor.Remove(value), DgpRadioButtonChanged);
         }
 
         #endregion Delete DGV Row

@@ -70,7 +70,7 @@ namespace LanteVia.Vue.Material
             this._materialLibNameLabel.Name = "_materialLibNameLabel";
             this._materialLibNameLabel.Size = new System.Drawing.Size(72, 13);
             this._materialLibNameLabel.TabIndex = 4;
-            this._materialLibNameLabel.Tag = "TL_Name_of_material";
+            this._materialLibNameLabel.Tag = "NOTRANSLATION";
             this._materialLibNameLabel.Text = "material name";
             // 
             // _materialDescriptionTabControl

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
@@ -19,9 +20,13 @@ namespace LanteVia.Vue.Material
         StateModification _disableControlAndPrepareForToApplyDelegate;
         /// <summary>
         /// Renders wait here until a worker thread drains them; the UI thread enqueues and the
-        /// worker dequeues.
+        /// worker dequeues, so the queue is a concurrent one.
         /// </summary>
-        Queue<Tools.Material> _workerQueue;
+        ConcurrentQueue<Tools.Material> _workerQueue;
+        /// <summary>
+        /// Edited materials waiting for a forced re-render, drained the same way.
+        /// </summary>
+        ConcurrentQueue<Tools.Material> _forceWorkerQueue;
         /// <summary>
         /// 1 while a worker is draining the queue, 0 otherwise; Interlocked.Exchange lets only one
         /// thread in at a time.
@@ -45,7 +50,8 @@ namespace LanteVia.Vue.Material
             _enableControlDelegate = SetControlModificationDetectedState;
             _disableControlDelegate = ResetControlState;
             _disableControlAndPrepareForToApplyDelegate = ResetControlStateAndPrepareToRender;
-            _workerQueue = new Queue<Tools.Material>();
+            _workerQueue = new ConcurrentQueue<Tools.Material>();
+            _forceWorkerQueue = new ConcurrentQueue<Tools.Material>();
             _workerIsWorking = 0;
             _materialValue = "";
             _parentUc = null;
@@ -77,7 +83,7 @@ namespace LanteVia.Vue.Material
         {
             // Only the thread that flips the flag from 0 to 1 renders; a thread that finds it
             // already set returns and leaves its queued material to the running worker, which
-            // looks at the queue again once it has cleared the flag.
+            // looks at both queues again once it has cleared the flag.
             if (Interlocked.Exchange(ref _workerIsWorking, 1) == 0) {
                 Tools.Material mat = null;
                 MaterialManager materialManager = MaterialManager.GetInstance();
@@ -85,7 +91,7 @@ namespace LanteVia.Vue.Material
 
                 // Every queued material is rendered, but only the last path is kept for display.
                 while (_workerQueue.Count() > 0) {
-                    mat = _workerQueue.Dequeue();
+                    _workerQueue.TryDequeue(out mat);
                     pixLoc = materialManager.RenderProjectMaterial(mat);
                 }
                 if (mat != null) {
@@ -108,6 +114,9 @@ namespace LanteVia.Vue.Material
                 if (_workerQueue.Count() > 0) {
                     GenPic();
                 }
+                else if (_forceWorkerQueue.Count() > 0) {
+                    ForceGenPic();
+                }
             }
         }
 
@@ -120,8 +129,8 @@ namespace LanteVia.Vue.Material
                 MaterialManager materialManager = MaterialManager.GetInstance();
                 string pixLoc = "";
 
-                while (_workerQueue.Count() > 0) {
-                    mat = _workerQueue.Dequeue();
+                while (_forceWorkerQueue.Count() > 0) {
+                    _forceWorkerQueue.TryDequeue(out mat);
                     pixLoc = materialManager.ForceRenderProjectMaterial(mat);
                 }
                 if (mat != null) {
@@ -136,8 +145,11 @@ namespace LanteVia.Vue.Material
                 }
 
                 _workerIsWorking = 0;
-                if (_workerQueue.Count() > 0) {
+                if (_forceWorkerQueue.Count() > 0) {
                     ForceGenPic();
+                }
+                else if (_workerQueue.Count() > 0) {
+                    GenPic();
                 }
             }
         }
@@ -311,24 +323,24 @@ namespace LanteVia.Vue.Material
                         // instance is updated.
                         mat = rd.GetMaterialFromNameWithoutSuffix(_materialNameLabel.Text, libId);
                         mat.Value = _materialDefinitionTextBox.Text;
-                        _workerQueue.Enqueue(mat);
+                        _forceWorkerQueue.Enqueue(mat);
                         break;
                     case "user":
                         // A user material is updated in its library and also in the project data
                         // when the project has a copy.
                         mat = materialManager.GetMaterialLib(mat.MaterialLibId).MaterialDict[mat.Name];
                         mat.Value = _materialDefinitionTextBox.Text;
-                        _workerQueue.Enqueue(mat);
+                        _forceWorkerQueue.Enqueue(mat);
                         mat = rd.GetMaterialFromNameWithoutSuffix(_materialNameLabel.Text, mat.MaterialLibId);
                         if (mat != null) {
                             mat.Value = _materialDefinitionTextBox.Text;
-                            _workerQueue.Enqueue(mat);
+                            _forceWorkerQueue.Enqueue(mat);
                         }
                         break;
                 }
                 // Nothing is queued for other library types, so no render starts and the control
                 // stays in modified mode.
-                if (_workerQueue.Count() > 0) {
+                if (_forceWorkerQueue.Count() > 0) {
                     Thread t = new Thread(()=> { _forceGenPicDelegate(); });
                     // Controls are reset before the thread starts.
                     ResetControlStateAndPrepareToRender();

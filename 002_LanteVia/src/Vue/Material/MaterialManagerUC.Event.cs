@@ -138,7 +138,10 @@ namespace LanteVia.Vue.Material
                 {
                     return;
                 }
-                else if (content.ParentLib.MaterialDict.ContainsKey(newMatPump.TextBox.Text))
+                // The name goes into the definition, so special characters are stripped as on
+                // rename.
+                newMatPump.TextBox.Text = StringUtils.RemoveSpecialCharacters(newMatPump.TextBox.Text, out bool specialCharFound);
+                if (content.ParentLib.MaterialDict.ContainsKey(newMatPump.TextBox.Text))
                 {
                     PopUp nameExistPump = new PopUp();
                     msgText = ml.GetTranslateMsg(Resources.TL_ERROR_MATERIAL_ALREADY_EXIST);

@@ -120,12 +120,22 @@ namespace LanteVia.Vue.PaletteView {
             renderingViewForm.ChangeInformativePaletteName(autoGenPaletteName);
           }
           baseData.RequirePaletteComputing(M_RENDERING_GOAL.E__COLORS);
+          // A paused engine (Load palette pauses it) computes nothing, so it runs for the
+          // computation and is paused again after it.
+          bool wasPaused = baseData.IsEnginePaused();
+          if (wasPaused) {
+            baseData.AskEngineUnpaused();
+          }
           inputWrapper.PushAutoComputeEnergyPalette();
 
           // Blocks the UI thread in 100 ms steps until the engine raises E__PALETTES; if that
           // event never comes, this loop never ends.
           while (!ouputEventWrapper.IsEventTriggered(M_EVENT.E__PALETTES)) {
             Thread.Sleep(100);
+          }
+          if (wasPaused) {
+            baseData.AskEnginePause();
+            while (!baseData.IsEnginePaused()) { }
           }
 
           daoManipulator.ReloadPalette();

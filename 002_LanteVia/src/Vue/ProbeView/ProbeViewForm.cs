@@ -91,16 +91,16 @@ namespace LanteVia.Vue.ProbeView
 
         /// <summary>
         /// Closes the update gate from outside; UpdateDataFromOutsideThread then posts nothing
-        /// until it is reopened.
+        /// until it is reopened. The gate is the outside lock, which the throttle never releases.
         /// </summary>
         public void LockProbeUpdate()
         {
-            this._updateProbeOutsideThread = true;
+            this._forceLock = true;
         }
 
         public void UnlockProbeUpdate()
         {
-            this._updateProbeOutsideThread = false;
+            this._forceLock = false;
         }
 
         #endregion

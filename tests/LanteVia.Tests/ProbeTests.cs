@@ -311,7 +311,7 @@ namespace LanteVia.Tests
             var form = Data.ProbeViewForm;
             var ending = typeof(LanteVia.Vue.ProbeView.ProbeViewForm).GetField("_updateEndingTimestamp", BindingFlags.NonPublic | BindingFlags.Instance);
             Ui(() => form.LockProbeUpdate());
-            System.Threading.Thread.Sleep(200);
+            System.Threading.Thread.Sleep(1000); // an update posted just before the lock has run
             Ui(() => ending.SetValue(form, 0L));
             // The engine goes on calling long after the throttle delay of the last update.
             for (int i = 0; i < 3; i++)

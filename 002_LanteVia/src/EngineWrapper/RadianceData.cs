@@ -250,7 +250,6 @@ namespace LanteVia.EngineWrapper
                 // the numbered name, which the written material file puts in place of the bare one.
                 material.Value = valueWithBareName;
                 material.MaterialLibId = mat.MaterialLibId;
-                // A material whose bare key already exists is not added.
                 _matFile.MaterialLib.MaterialDict.Add(prefixedName, material);
                 hasBeenmodified = true;
             }

@@ -161,19 +161,31 @@ namespace LanteVia.Vue.Main
                 CDGPStepValueAndColor[key] = value;
         }
 
+        public void TryModifyTime(string key, string value)
+        {
+            key = TimeKey(key);
+
+            if (CDGPTimeExceedValueAndColor.ContainsKey(key))
+                CDGPTimeExceedValueAndColor[key] = value;
+        }
+
+        public void TryDeleteTime(string key)
+        {
+            CDGPTimeExceedValueAndColor.Remove(TimeKey(key));
+        }
+
         /// <summary>
         /// The time grid gives its shown percentage ("7" for the key "0.07"), which is turned
         /// back into the fraction key when the key itself is not found.
         /// </summary>
-        public void TryModifyTime(string key, string value)
+        private string TimeKey(string key)
         {
             float percent;
 
             if (!CDGPTimeExceedValueAndColor.ContainsKey(key) && float.TryParse(key, NumberStyles.Float, CultureInfo.InvariantCulture, out percent))
                 key = (percent / 100f).ToString("0.00", CultureInfo.InvariantCulture);
 
-            if (CDGPTimeExceedValueAndColor.ContainsKey(key))
-                CDGPTimeExceedValueAndColor[key] = value;
+            return key;
         }
     }
 }

@@ -343,7 +343,7 @@ namespace LanteVia.Vue.Main
         {
             // The row shows the fraction key as a percentage, e.g. "7 %" for "0.07".
             if (e.KeyCode == Keys.Delete)
-                TryDeleteDGVRow(_timeLimitDataGridView, value => _currentParamter.CDGPTimeExceedValueAndColor.Remove((float.Parse(value.Replace(" %", ""), CultureInfo.GetCultureInfo("en-US")) / 100).ToString("0.00", CultureInfo.GetCultureInfo("en-US"))), TimeRadioButtonChanged);
+                TryDeleteDGVRow(_timeLimitDataGridView, value => _currentParamter.TryDeleteTime(value.Replace(" %", "")), TimeRadioButtonChanged);
         }
 
         /// <summary>
